@@ -1,0 +1,9 @@
+namespace GarvoZo
+{
+    public enum Discrepancies
+    {
+        None,
+        Some,
+        NotApplicable
+    }
+}

@@ -1,0 +1,774 @@
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using System.Diagnostics;
+using System;
+using System.Globalization;
+
+namespace GarvoZo
+{
+    public class PopupMenuEventHandlers
+    {
+        private Sheet sheet;
+        private Cell cell;
+        private SheetView sheetView;
+        private int row;
+
+        private int getColumn
+        {
+            get
+            {
+                return cell.GetColumn;
+            }
+        }
+
+        private Weekday Day
+        {
+            get
+            {
+                // Column 0 holds the employee cell, so column 1 maps to Weekday value 0, column 2
+                // to value 1 and so on.
+                return (Weekday)(getColumn - 1);
+            }
+        }
+
+        private RowTag Tag
+        {
+            get
+            {
+                // Null when the row's tag is not a RowTag; callers below use it unchecked.
+                return sheetView.Rows[row].Tag as RowTag;
+            }
+        }
+
+        public PopupMenuEventHandlers(Sheet pRefill, SheetView pDataGrid, Cell pCell, int pRow)
+        {
+            sheet = pRefill;
+            sheetView = pDataGrid;
+            cell = pCell;
+            row = pRow;
+        }
+
+        /// <summary>
+        /// Builds menu items for the most popular shifts, optionally starting with an "open - close" shift.
+        /// </summary>
+        internal List<ToolStripMenuItem> popUp_populatePopularShifts(Cell pCell)
+        {
+            List<ToolStripMenuItem> items = new List<ToolStripMenuItem>();
+            int maxCount = Settings.Default.CONTEXT_MENU_number_of_popular_shifts_displayed;
+            int count = 0;
+            bool openCloseOnTop = Settings.Default.CONTEXT_MENU_always_open_close_on_top;
+
+            if (openCloseOnTop)
+            {
+                ToolStripMenuItem openClose = new ToolStripMenuItem("open - close", null, popUp_AddShift);
+                ShiftStub stub = new ShiftStub();
+                stub.Opening = true;
+                stub.Closing = true;
+                openClose.Tag = stub;
+                items.Add(openClose);
+                // The pinned item counts toward the limit, so with a limit of 5 only 4 popular
+                // shifts follow it.
+                count++;
+            }
+
+            // GetMostPopular is walked in reverse so the highest keys come first; assuming the key
+            // is a usage count, the most used shifts lead the menu. Stubs sharing a key keep their
+            // list order.
+            foreach (KeyValuePair<int, List<ShiftStub>> pair in Enumerable.Reverse(sheet.Tracker.GetMostPopular))
+            {
+                foreach (ShiftStub stub in pair.Value)
+                {
+                    bool isOpenClose = stub.Opening && stub.Closing;
+                    // With "open - close" pinned on top, the same shift is skipped here so it does
+                    // not appear twice.
+                    if (openCloseOnTop && isOpenClose)
+                        continue;
+
+                    ToolStripMenuItem item = new ToolStripMenuItem(stub.ToString(), null, popUp_AddShift);
+                    item.Tag = stub;
+                    items.Add(item);
+                    count++;
+                    // The limit is checked only after adding, so a limit of 0 or less still yields
+                    // one item.
+                    if (count >= maxCount)
+                        return items;
+                }
+            }
+            return items;
+        }
+
+        private void popUp_AddShift(object sender, EventArgs e)
+        {
+            if (!(sender is ToolStripMenuItem))
+            {
+                Program.LogError("popUp_AddShift here. sender is not ToolStripMenuItem, but " + sender.GetType().ToString() + " - why?", null);
+                return;
+            }
+
+            ToolStripMenuItem item = (ToolStripMenuItem)sender;
+            ShiftStub stub = item.Tag as ShiftStub;
+            ShiftTandem tandem = new ShiftTandem();
+            Shift shift = new Shift();
+            shift.Day = Day;
+            shift.opening = stub.Opening;
+            shift.closing = stub.Closing;
+            shift.Start = stub.Start;
+            shift.Finish = stub.End;
+            tandem.Add(shift);
+
+            // The cell's existing shifts are removed before adding, so picking a popular shift
+            // replaces what was there rather than stacking on it. Only the final call passes true.
+            if (sheet.Mode == SheetType.Rota)
+            {
+                (sheet as Rota).RemoveShifts(Day, Tag, false);
+                (sheet as Rota).AddShifts(tandem, shift.Day, Tag, true);
+            }
+            else
+            {
+                (sheet as Template).RemoveShifts(Day, Tag, false);
+                (sheet as Template).AddShifts(tandem, shift.Day, Tag, true);
+            }
+        }
+
+        internal void popUp_DeleteShift(object sender, EventArgs e)
+        {
+            if (sheet.Mode == SheetType.Rota)
+                (sheet as Rota).RemoveShifts(Day, Tag, true);
+            if (sheet.Mode == SheetType.Template)
+                (sheet as Template).RemoveShifts(Day, Tag, true);
+        }
+
+        internal void popUp_RemoveRow(object sender, EventArgs e)
+        {
+            if (MessageBox.Show(Properties.Resources.MESSAGEBOX_QUESTION_DeleteTemplateRow_MESSAGE, Properties.Resources.MESSAGEBOX_QUESTION_DeleteTemplateRow_CAPTION, MessageBoxButtons.YesNo) == DialogResult.Yes)
+            {
+                sheetView.RemoveRow(Tag);
+                Sounds.Play(0);
+            }
+        }
+
+        internal void popUp_AddNotes(object sender, EventArgs e)
+        {
+            sheetView.AddNotes(getColumn, row);
+        }
+
+        internal void popUp_RemoveNotes(object sender, EventArgs e)
+        {
+            Cell target = sheet[Tag][getColumn];
+            target.Notes = string.Empty;
+            target.Update();
+            Sounds.Play(0);
+        }
+
+        private void popUp_ReassignShift(object sender, EventArgs e)
+        {
+            if (!(sender is ToolStripMenuItem))
+            {
+                Program.LogError("popUp_ReassignShift here. sender is not ToolStripMenuItem, but " + sender.ToString() + " - why?", null);
+                return;
+            }
+
+            Cell target = sheet[Tag][getColumn];
+            // Non-editable target cells silently ignore the reassignment.
+            if (!target.IsEditable)
+                return;
+
+            ToolStripMenuItem item = (ToolStripMenuItem)sender;
+            long employeeID = (long)item.Tag;
+            SheetView.DragAction action = SheetView.DragAction.move;
+            // Dropping onto a cell that already holds a shift overwrites it; otherwise the shift
+            // is moved.
+            if (target.MyCellType == CellType.Shift)
+                action = SheetView.DragAction.overwrite;
+
+            // Source and target share the same column, so a reassignment never changes the day,
+            // only the employee row.
+            sheetView.DoTheDrop(getColumn, row, getColumn, sheetView.GetRowByEmployeeID(employeeID).Index, action);
+        }
+
+        internal void popUp_ManageHolidays(object sender, EventArgs e)
+        {
+            if (cell.MyCellType != CellType.Holiday)
+                Debugger.Break();
+            else
+                Program.frmMain.EditHolidays(cell.GetStatusID[0], null);
+        }
+
+        internal void popUp_ManageRequest(object sender, EventArgs e)
+        {
+            Request[] requests = cell.GetMyRequests;
+            // More than one request on a cell cannot be edited from here; the user is told instead
+            // and nothing opens.
+            if (requests.Length == 0)
+                Debugger.Break();
+            else if (requests.Length > 1)
+                MessageBox.Show(Properties.Resources.MESSAGEBOX_INFORMATION_MultipleRequestsEditAttempt_MESSAGE, Properties.Resources.MESSAGEBOX_INFORMATION_MultipleRequestsEditAttempt_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            else
+                Program.frmMain.EditRequest(requests[0].ID);
+        }
+
+        internal void popUp_SeeHolidays(object sender, EventArgs e)
+        {
+            long employeeID = Tag.Int64Value;
+            Program.frmMain.SelectEmployee(employeeID);
+            Sounds.Play(2);
+        }
+
+        internal void popUp_ClearRow(object sender, EventArgs e)
+        {
+            if (MessageBox.Show(Properties.Resources.MESSAGEBOX_QUESTION_DeleteAllShiftsInARow_MESSAGE, Properties.Resources.MESSAGEBOX_QUESTION_DeleteAllShiftsInARow_CAPTION, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+                return;
+
+            if (sheet.Mode == SheetType.Rota)
+                (sheet as Rota).RemoveShiftsEntireRow(Tag, true);
+            else
+                (sheet as Template).RemoveShiftsEntireRow(Tag, true);
+        }
+
+        internal void popUp_Sick(object sender, EventArgs e)
+        {
+            if (sheet.Mode != SheetType.Rota)
+            {
+                Debugger.Break();
+                return;
+            }
+
+            // Layout is suspended around removing shifts and writing the sick record so the grid
+            // is not redrawn between the two steps.
+            sheetView.SuspendLayout();
+            (sheet as Rota).RemoveShifts(Day, Tag, true);
+            DataRow holidayRow = SQLiteAccess.SpawnHolidaysRow();
+            // A sick record is stored as a one-day holiday of type sick, starting and ending on
+            // the clicked cell's date, and is not pending.
+            Holiday holiday = new Holiday(holidayRow)
+            {
+                empID = Tag.Int64Value,
+                type = HolidayType.sick,
+                startDate = cell.GetMyDate,
+                endDate = cell.GetMyDate,
+                pending = false
+            };
+            SQLiteAccess.AddNewHoliday(holiday.empID, holiday.row);
+            sheetView.ResumeLayout();
+            // The current cell is restored because the update may move the selection.
+            sheetView.CurrentCell = sheetView[getColumn, row];
+        }
+
+        internal void popUp_UnSick(object sender, EventArgs e)
+        {
+            if (sheet.Mode != SheetType.Rota)
+            {
+                Debugger.Break();
+                return;
+            }
+
+            sheetView.SuspendLayout();
+            // Only the first status ID of the cell is deleted; a cell with several statuses keeps
+            // the others.
+            SQLiteAccess.DeleteHoliday(cell.GetStatusID[0]);
+            sheetView.ResumeLayout();
+            sheetView.CurrentCell = sheetView[getColumn, row];
+            Sounds.Play(0);
+        }
+
+        internal void popUp_GetPhoneNumbers(object sender, EventArgs e)
+        {
+            long employeeID = Tag.Int64Value;
+            string[] numbers = SQLiteAccess.GetEmployeePhoneNumbers(employeeID);
+            // Expects at least two entries from GetEmployeePhoneNumbers.
+            PhoneNumbers dialog = new PhoneNumbers(SQLiteAccess.GetEmployeeFullName(employeeID), numbers[0], numbers[1]);
+            dialog.ShowDialog();
+        }
+
+        /// <summary>
+        /// Builds menu items for the other employees that can work any of the shifts in the cell.
+        /// </summary>
+        internal List<ToolStripMenuItem> popUp_GetOtherEmployees(Cell pCell)
+        {
+            List<ToolStripMenuItem> items = new List<ToolStripMenuItem>();
+            // The row's own employee is excluded so a shift cannot be reassigned to the person who
+            // already has it.
+            long currentID = sheetView.GetEmployee(row).employee.ID;
+
+            foreach (EmployeeInRota other in sheetView.GetEmployees())
+            {
+                if (other.employee.ID == currentID)
+                    continue;
+
+                foreach (Shift shift in pCell.Shifts)
+                {
+                    if (other.CanWork(shift))
+                    {
+                        ToolStripMenuItem item = new ToolStripMenuItem(other.employee.firstName, null, popUp_ReassignShift);
+                        item.Tag = other.employee.ID;
+                        items.Add(item);
+                        // One matching shift is enough; break stops the same employee being listed
+                        // twice for a cell with several shifts.
+                        break;
+                    }
+                }
+            }
+            return items;
+        }
+
+        public delegate List<ToolStripMenuItem> PopulatorDelegate(Cell pCell);
+    }
+
+    internal class PopupMenuLayout
+    {
+        internal PopupMenuEventHandlers _handlers;
+        private bool _IsReadOnly;
+
+        internal void Bind(Sheet pRefill, SheetView pDataGrid, Cell pCell, int pRow)
+        {
+            _handlers = new PopupMenuEventHandlers(pRefill, pDataGrid, pCell, pRow);
+            // Read-only state is captured at bind time; later changes to the grid's ReadOnly are
+            // not reflected until Bind runs again.
+            _IsReadOnly = pDataGrid.ReadOnly;
+        }
+
+        internal List<PopupMenuEntry> GetLayout(Cell pCell)
+        {
+            List<PopupMenuEntry> entries = new List<PopupMenuEntry>();
+            Qualifier qualifier = new Qualifier();
+
+            // The popular-shifts list is left out entirely when read-only, while most other
+            // editing entries stay visible but disabled.
+            if (!_IsReadOnly)
+            {
+                PopupMenuEntry popular = new PopupMenuEntry(new PopupMenuEventHandlers.PopulatorDelegate(_handlers.popUp_populatePopularShifts), new PopupMenuEntry.QualifierDelegate(qualifier.QEditable), false);
+                entries.Add(popular);
+            }
+
+            ToolStripMenuItem sickItem = new ToolStripMenuItem(Properties.Resources.POPUP_Sick, null, _handlers.popUp_Sick);
+            PopupMenuEntry sick = new PopupMenuEntry(sickItem, new PopupMenuEntry.QualifierDelegate(qualifier.QRotaAndEditable), true);
+            entries.Add(sick);
+
+            ToolStripMenuItem unsickItem = new ToolStripMenuItem(Properties.Resources.POPUP_Unsick, null, _handlers.popUp_UnSick);
+            PopupMenuEntry unsick = new PopupMenuEntry(unsickItem, new PopupMenuEntry.QualifierDelegate(qualifier.QSick), true);
+            entries.Add(unsick);
+
+            ToolStripMenuItem assignItem = new ToolStripMenuItem("Assign this shift to:", null);
+            PopupMenuEntry assign = new PopupMenuEntry(assignItem, new PopupMenuEventHandlers.PopulatorDelegate(_handlers.popUp_GetOtherEmployees), new PopupMenuEntry.QualifierDelegate(qualifier.QRotaAndShift), true);
+            assign.item.Enabled = !_IsReadOnly;
+            entries.Add(assign);
+
+            ToolStripMenuItem deleteShiftItem = new ToolStripMenuItem(Properties.Resources.POPUP_Delete_Shift, null, _handlers.popUp_DeleteShift);
+            PopupMenuEntry deleteShift = new PopupMenuEntry(deleteShiftItem, new PopupMenuEntry.QualifierDelegate(qualifier.QShift), false);
+            deleteShift.item.Enabled = !_IsReadOnly;
+            entries.Add(deleteShift);
+
+            ToolStripMenuItem clearRowItem = new ToolStripMenuItem("Delete all shifts", null, _handlers.popUp_ClearRow);
+            PopupMenuEntry clearRow = new PopupMenuEntry(clearRowItem, new PopupMenuEntry.QualifierDelegate(qualifier.QAnyShiftsInRow), true);
+            clearRow.item.Enabled = !_IsReadOnly;
+            entries.Add(clearRow);
+
+            ToolStripMenuItem removeRowItem = new ToolStripMenuItem("Remove row", null, _handlers.popUp_RemoveRow);
+            PopupMenuEntry removeRow = new PopupMenuEntry(removeRowItem, new PopupMenuEntry.QualifierDelegate(qualifier.QTemplate), true);
+            removeRow.item.Enabled = !_IsReadOnly;
+            entries.Add(removeRow);
+
+            ToolStripMenuItem addNotesItem = new ToolStripMenuItem(Properties.Resources.POPUP_AddNotes, null, _handlers.popUp_AddNotes);
+            PopupMenuEntry addNotes = new PopupMenuEntry(addNotesItem, new PopupMenuEntry.QualifierDelegate(qualifier.QEditable), false);
+            addNotes.item.Enabled = !_IsReadOnly;
+            entries.Add(addNotes);
+
+            ToolStripMenuItem removeNotesItem = new ToolStripMenuItem(Properties.Resources.POPUP_RemoveNotes, null, _handlers.popUp_RemoveNotes);
+            PopupMenuEntry removeNotes = new PopupMenuEntry(removeNotesItem, new PopupMenuEntry.QualifierDelegate(qualifier.QEditable), false);
+            removeNotes.item.Enabled = !_IsReadOnly;
+            entries.Add(removeNotes);
+
+            ToolStripMenuItem manageHolidaysItem = new ToolStripMenuItem(Properties.Resources.POPUP_ManageHolidays, null, _handlers.popUp_ManageHolidays);
+            PopupMenuEntry manageHolidays = new PopupMenuEntry(manageHolidaysItem, new PopupMenuEntry.QualifierDelegate(qualifier.QHoliday), true);
+            entries.Add(manageHolidays);
+
+            ToolStripMenuItem manageRequestItem = new ToolStripMenuItem(Properties.Resources.POPUP_ManageRequest, null, _handlers.popUp_ManageRequest);
+            PopupMenuEntry manageRequest = new PopupMenuEntry(manageRequestItem, new PopupMenuEntry.QualifierDelegate(qualifier.QRequest), true);
+            entries.Add(manageRequest);
+
+            ToolStripMenuItem seeHolidaysItem = new ToolStripMenuItem(Properties.Resources.POPUP_SeeHolidays, null, _handlers.popUp_SeeHolidays);
+            PopupMenuEntry seeHolidays = new PopupMenuEntry(seeHolidaysItem, new PopupMenuEntry.QualifierDelegate(qualifier.QEmployee), false);
+            entries.Add(seeHolidays);
+
+            ToolStripMenuItem phoneNumbersItem = new ToolStripMenuItem(Properties.Resources.POPUP_SeePhoneNumbers, null, _handlers.popUp_GetPhoneNumbers);
+            PopupMenuEntry phoneNumbers = new PopupMenuEntry(phoneNumbersItem, new PopupMenuEntry.QualifierDelegate(qualifier.QEmployee), true);
+            entries.Add(phoneNumbers);
+
+            return entries;
+        }
+
+        /// <summary>
+        /// Builds the context menu out of the entries that qualify for the given cell.
+        /// </summary>
+        public static ContextMenuStrip Build(List<PopupMenuEntry> elements, Cell pCell)
+        {
+            // Returns null rather than an empty menu when there is nothing to show.
+            if (elements == null || elements.Count == 0)
+                return null;
+
+            ContextMenuStrip menu = new ContextMenuStrip();
+            foreach (PopupMenuEntry entry in elements)
+            {
+                bool qualifies;
+                bool empty = false;
+
+                // A qualifier delegate takes precedence over the fixed bQualifies flag, so
+                // bQualifies only matters when no delegate is set.
+                if (entry.dQualifies == null)
+                    qualifies = entry.bQualifies;
+                else
+                    qualifies = entry.dQualifies(pCell);
+
+                if (!qualifies)
+                    continue;
+
+                if (entry.dPopulates == null && entry.listPrepopulated == null)
+                {
+                    menu.Items.Add(entry.item);
+                }
+                else
+                {
+                    List<ToolStripMenuItem> subItems = new List<ToolStripMenuItem>();
+                    if (entry.dPopulates != null)
+                        subItems = entry.dPopulates(pCell);
+                    // When both a populator and a prepopulated list are set, the prepopulated list
+                    // wins and the populator result is discarded.
+                    if (entry.listPrepopulated != null)
+                        subItems = entry.listPrepopulated;
+                    if (subItems == null || subItems.Count == 0)
+                        empty = true;
+
+                    if (!empty)
+                    {
+                        if (entry.item == null)
+                        {
+                            // The populator is invoked a second time here, so a populator with
+                            // side effects runs twice; the items added are not the ones already
+                            // checked for emptiness in subItems.
+                            menu.Items.AddRange(entry.dPopulates(pCell).ToArray());
+                        }
+                        else
+                        {
+                            entry.item.DropDownItems.AddRange(subItems.ToArray());
+                            menu.Items.Add(entry.item);
+                        }
+                    }
+                }
+
+                // A separator is still added after an entry that was skipped for being empty when
+                // it has an item of its own; RemoveRedundantSeparators below tidies up doubled or
+                // trailing separators.
+                if (entry.separatorAfter)
+                    if (entry.item != null || !empty)
+                        menu.Items.Add(new ToolStripSeparator());
+            }
+            ContextMenuStripExtensionMethods.RemoveRedundantSeparators(menu);
+            return menu;
+        }
+    }
+
+    public static class DateTimeExtensionMethods
+    {
+        /// <summary>
+        /// Returns the week in a given year, as decided by ISO specification, that contains the chosen date
+        /// </summary>
+        /// <param name="pMonday">The date</param>
+        /// <returns>An int, &lt; 1 ... 53 &gt;</returns>
+        public static int WeekOfYear(this DateTime pMonday)
+        {
+            // FirstFourDayWeek with Monday as the first day gives ISO-like numbers, but
+            // GregorianCalendar can report 53 for late December dates that ISO places in week 1 of
+            // the next year.
+            return new GregorianCalendar().GetWeekOfYear(pMonday, CalendarWeekRule.FirstFourDayWeek, DayOfWeek.Monday);
+        }
+
+        /// <summary>
+        /// Returns the Monday of the week that contains the given day.
+        /// </summary>
+        public static DateTime MondayOfThatWeek(this DateTime pDay)
+        {
+            DateTime t = pDay.Date;
+            // DayOfWeek counts Sunday as 0, so Sunday must step back 6 days, not 0.
+            int weekday = (int)t.DayOfWeek;
+
+            //because arithmetics are defined 0-6 for Sunday-Saturday and presentation 0-6 for Monday-Sunday
+            if (weekday == 0)
+                weekday = 6;
+            else
+                weekday--;
+            // Example: Sunday 10th gives weekday 6 and returns Monday 4th; Wednesday 6th gives 2
+            // and also returns Monday 4th.
+            return t.AddDays(-weekday).Date;
+        }
+
+
+        /// <summary>
+        /// Converts a period of time into a localized human-friendly form. Years are not shown. If start month and end month are the same, month is shown only once.
+        /// </summary>
+        /// <param name="pEarlier">The beggining of the period of time</param>
+        /// <param name="pLater">The end of the period of time</param>
+        /// <returns>The period of time outputted in local uiCulture</returns>
+        public static string ToFormattedDateSpan(this DateTime pEarlier, DateTime pLater)
+        {
+            // A reversed span yields an empty string instead of throwing.
+            if (pLater < pEarlier) return string.Empty;
+
+            string day1 = pEarlier.Day.ToString(), day2 = pLater.Day.ToString(), month1 = Program.CurrentCulture.DateTimeFormat.GetMonthName(pEarlier.Month), month2 = Program.CurrentCulture.DateTimeFormat.GetMonthName(pLater.Month);
+
+           
+            string output = day1;
+            // Months are compared by name, so the same month in different years prints once.
+            // Example: 3 and 9 of one month give "3 - 9 Month"; 28 of one month and 2 of the next
+            // give "28 Month1 - 2 Month2".
+            if (month1 == month2)
+            {
+                output += " - " + day2 + " " + month1;
+            }
+            else
+            {
+                output += " " + month1 + " - " + day2 + " " + month2;
+            }
+            return output;
+        }
+    }
+
+    /// <summary>
+    /// For EmployeeCell class, contains an employee, his position and holidays
+    /// </summary>
+    [Serializable()]
+    public class EmployeeInRota : IComparable
+    {
+        private Rota ParentRefill;
+        [NonSerialized]
+        public Employee employee;
+        public string display;
+        public double Hours;
+        public int ContractHours;
+        public bool IsContractHoursCalculated;
+        private string PositionName;
+        public Position HisPosition;
+        
+        public System.Collections.Generic.KeyValuePair<bool[], Contract[]> ContractStatuses; 
+
+        public KeyValuePair<bool[], Holiday[]> HolidayStatuses;
+        public KeyValuePair<bool[], List<Request>[]> RequestStatuses;
+
+        public bool IsOffProductivity
+        {
+            get
+            {
+                return HisPosition.OffProd();
+            }
+        }
+
+        /// <summary>
+        /// Every day with a contract must be a store-runner role; days without a contract are
+        /// ignored, so a week with no contracts at all counts as store runner.
+        /// </summary>
+        public bool IsStoreRunner
+        {
+            get
+            {
+                // Assumes ContractStatuses holds seven entries, Monday to Sunday.
+                for (int i = 0; i < 7; i++)
+                {
+                    if (ContractStatuses.Value[i] != null)
+                        if (!ContractStatuses.Value[i].role.IsStoreRunner()) return false;
+                }
+                return true;
+            }
+        }
+
+        public EmployeeInRota(Employee e, Rota pRefill)
+        {
+            employee = e;
+            ParentRefill = pRefill;
+        }
+
+        /// <summary>
+        /// Works out, how many hours of work does one employee have (based on his shifts in the table).
+        /// </summary>
+        public void RecalculateHours(List<Shift> pShifts)
+        {
+            SumOfHours sum = new SumOfHours();
+
+            foreach (Shift shift in pShifts)
+            {
+                sum += shift.Length();
+            }
+
+            Hours = sum.GetTotal;
+        }
+
+        /// <summary>
+        /// Recomputes the amount of hours he's supposed to work based on his contract, position and holidays.
+        /// </summary>
+        /// <param name="pContractsPosition">Set only if contracts or position were changed.</param>
+        /// <param name="pHolidays">Set to true only if holidays were changed.</param>
+        /// <param name="pMonday">The Monday of the week being recalculated.</param>
+        public void RecalculateContractsHolidaysAndPosition(bool pContractsPosition, bool pHolidays, bool pRequests, DateTime pMonday)
+        {
+
+            if (pContractsPosition)
+            {
+                ContractStatuses = SQLiteAccess.GetContractsForWeek(this.employee.ID, pMonday);
+                KeyValuePair<int, bool> kvp = SQLiteAccess.ComputeWorkingHoursForWeek(employee.ID, pMonday);
+
+                ContractHours = kvp.Key;
+                IsContractHoursCalculated = kvp.Value;
+
+                RecalculatePosition();
+            }
+
+            if (pHolidays)
+                HolidayStatuses = SQLiteAccess.GetHolidaysForWeek(this.employee.ID, pMonday, true);
+
+            if (pRequests)
+                RequestStatuses = SQLiteAccess.GetRequestsForWeek(this.employee.ID, pMonday);
+        }
+
+        /// <summary>
+        /// Tells you if given employee can work given shift, based on his contracts, holidays and requests for that week.
+        /// </summary>
+        public bool CanWork(Shift pShift)
+        {
+            if (pShift.Parent.Mode == SheetType.Rota)
+                if (pShift.When < ParentRefill.Monday | pShift.When > ParentRefill.Monday.AddDays(6))
+                {
+                    Debugger.Break();
+                    return false;
+                }
+
+            int when = pShift.Day.ToInt0();
+            // The day index from ToInt0 indexes the per-day arrays, so each status pair must hold
+            // seven entries before CanWork is called.
+            if (ContractStatuses.Key[when] == false) return false;
+            if (HolidayStatuses.Key[when] == true) return false;
+            // A request blocks the shift only if one of that day's requests collides with it; a
+            // request alone does not.
+            if (RequestStatuses.Key[when] == true)
+                if (RequestStatuses.Value[when].ToArray().DoesAnyCollideWith(pShift, false)) return false;
+            return true;
+        }
+
+        /// <summary>
+        /// Settles the position this employee holds within the current week. Not the best, but hey, people do BAD things in this life (like, have both temporary and pensioner positions in same week). I just take the best and list the rest as alternatives.
+        /// </summary>
+        private void RecalculatePosition()
+        {
+            List<string> PositionNames = new List<string>();
+            Position Best = Position.None;
+
+            foreach (Contract c in ContractStatuses.Value)
+            {
+                String s = String.Empty;
+                if (c != null && c.Hired)
+                {
+                    s = c.role.ToShortString();
+                    // Lower enum values rank higher, so the smallest hired role becomes the
+                    // position.
+                    if (c.role < Best || Best == Position.None)
+                        Best = c.role;
+                }
+                // Consecutive identical role names collapse, so Mon-Wed one role then Thu-Sun
+                // another gives two names, but A, B, A gives three. Days without a hired contract
+                // add an empty name, which splits runs, for example "A//A".
+                if (PositionNames.Count > 0 && s != PositionNames.Last() || PositionNames.Count == 0 && s != String.Empty)
+                {
+                    PositionNames.Add(s);
+                }
+
+            }
+            HisPosition = Best;
+            if (PositionNames.Count > 1)
+                PositionName = string.Join("/", PositionNames.ToArray());
+            if (PositionNames.Count == 1) PositionName = PositionNames[0];
+            // "-" marks a week with no hired contract, in which case the position stays None.
+            if (PositionNames.Count == 0) PositionName = "-";
+        }
+
+        /// <summary>
+        /// Returns customized employee's info string
+        /// </summary>
+        public override string ToString()
+        {
+            StringBuilder sb = new StringBuilder();
+            // The format setting is split on ';' and each token becomes one piece of the cell
+            // text; tokens are matched case-insensitively, and unknown tokens are copied as
+            // literal text.
+            string[] pattern = Settings.Default.FORMAT_EmployeeCell.Split(new char[] { ';' });
+            foreach (string t in pattern)
+            {
+                sb.Append(returnBit(t));
+            }
+            return sb.ToString();
+        }
+
+        /// <summary>
+        /// Generates parts of EmployeeInRota.ToString(), meaning it generates the data portion of the employee cell. Inputs are taken from setting's EmployeeCell.
+        /// </summary>
+        private string returnBit(string pBitName)
+        {
+            switch (pBitName.ToLower())
+            {
+                case "n":
+                    return Environment.NewLine;
+                case "fn":
+                    return employee.firstName;
+                case "fnu":
+                    return employee.firstName.ToUpper();
+                case "ln":
+                    return employee.lastName;
+                case "lnu":
+                    return employee.lastName.ToUpper();
+                case "pos":
+                    return PositionName;
+                case "hrs":
+                    return Hours.ToString();
+                case "chrs":
+                    return this.ContractHours.ToString();
+                case "calc":
+                    return this.IsContractHoursCalculated ? Properties.Resources.CALCULATED_VALUE_INDICATOR: string.Empty;
+                default:
+                    return pBitName;//used to cram some pure text inside
+            }
+        }
+
+        /// <summary>
+        /// Sorts the given list of employeeInRotas so that first ones are: the head of household, then managers, then the regular staff, lastly the OffProd people.
+        /// </summary>
+        public int CompareTo(Object obj)
+        {
+            // Non-EmployeeInRota objects compare as equal rather than throwing.
+            if (!(obj is EmployeeInRota)) return 0;
+
+            EmployeeInRota e = (EmployeeInRota)obj;
+
+            if (HisPosition == e.HisPosition)
+            {
+                if (EmployeeExtensions.lastName(employee) == e.employee.lastName)
+                    return employee.FirstName().CompareTo(e.employee.firstName);
+                else
+                    return EmployeeExtensions.lastName(employee).CompareTo(e.employee.lastName);
+            }
+            else
+            {
+                // When exactly one side is off-productivity, that side sorts last regardless of
+                // role.
+                if (HisPosition.OffProd() ^ e.HisPosition.OffProd())
+                    return HisPosition.OffProd() ? 1 : -1;
+                else
+                {
+                    int me = (int)HisPosition.OnProd();
+                    int you = (int)e.HisPosition.OnProd();
+
+                    // Reversed comparison so the higher OnProd value sorts first.
+                    return you.CompareTo(me);
+                }
+            }
+        }
+    }
+}

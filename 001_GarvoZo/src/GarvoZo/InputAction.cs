@@ -1,0 +1,8 @@
+namespace GarvoZo
+{
+    public enum InputAction
+    {
+        Create,
+        Update
+    }
+}

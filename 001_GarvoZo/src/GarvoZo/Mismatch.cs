@@ -1,0 +1,9 @@
+namespace GarvoZo
+{
+    public enum Mismatch
+    {
+        None,
+        SticksOut,
+        OutCompletely
+    }
+}

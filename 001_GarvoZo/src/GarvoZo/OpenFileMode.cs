@@ -1,0 +1,10 @@
+namespace GarvoZo
+{
+    public enum OpenFileMode
+    {
+        ChoiceDisabled,
+        OnlyCreateNew,
+        OnlyOpenExisting,
+        CreateOrOpen
+    }
+}

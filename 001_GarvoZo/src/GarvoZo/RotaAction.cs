@@ -1,0 +1,10 @@
+namespace GarvoZo
+{
+    public enum RotaAction
+    {
+        None,
+        Create,
+        View,
+        Edit
+    }
+}

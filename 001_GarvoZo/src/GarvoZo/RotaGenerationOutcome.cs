@@ -1,0 +1,9 @@
+namespace GarvoZo
+{
+    public enum RotaGenerationOutcome
+    {
+        Successful,
+        PartlySuccessful,
+        Failed
+    }
+}

@@ -1,0 +1,9 @@
+namespace GarvoZo
+{
+    public enum TemplateNameValidationError
+    {
+        None,
+        Invalid,
+        Taken
+    }
+}

@@ -1,0 +1,10 @@
+namespace Generator
+{
+    public enum SpeedMode
+    {
+        None,
+        Express,
+        Fast,
+        Slow
+    }
+}
