@@ -248,13 +248,13 @@ namespace GarvoZo {
             if (IsEditable) {
                 if (GetParentMode == SheetType.Rota)
                     str += GetMyEmployee.employee.firstName + ", ";
-                str += Time.ShortNameOfDay(GetColumn) + " ";
+                str += Time.ShortNameOfDay(GetColumn + 1) + " ";
                 // Only the first two shifts are listed.
                 if (Shifts.Count > 0) { str += Shifts.first.ToStringAbsolute(); }
                 if (Shifts.Count > 1) { str += "; " + Shifts.second.ToStringAbsolute(); }
             }
             if (MyCellType == CellType.Holiday) {
-                str += Time.ShortNameOfDay(GetColumn) + " ";
+                str += Time.ShortNameOfDay(GetColumn + 1) + " ";
                 str += new Holiday(SQLiteAccess.GetHolidays(GetStatusID[0])).type.ToStringForDataGridView();
             }
             return str;

@@ -27,7 +27,7 @@ namespace GarvoZo
             // Add number of days
             lvi.SubItems.Add( ((end - start).Days + 1).ToString() );
             // Add nature of request
-            lvi.SubItems.Add( HolidayTypes.GetTypeName( ( ( long )holidays[ 4 ] ).To<HolidayType>() ) );
+            lvi.SubItems.Add( HolidayTypes.ToStringForDataGridView( ( ( long )holidays[ 4 ] ).To<HolidayType>() ) );
             // Add time status
             List<string> statuses = new List<string>();
             bool s = start <= DateTime.Now;

@@ -36,7 +36,7 @@ namespace GarvoZo
             return null;
         }
 
-        public static Position ToPosition(this long i)
+        public static Position ToPosition(long i)
         {
             Position p = Position.None;
             // Enum.ToObject throws only for a non-enum type or a null value, so any long ends up
@@ -51,7 +51,7 @@ namespace GarvoZo
         /// <summary>
         /// Converts a number into the corresponding value of the enum T, or its default value if that fails.
         /// </summary>
-        public static T To<T>(this long i)
+        public static T To<T>(long i)
         {
             // Any exception from the conversion, for example when T is not an enum, makes the
             // method return default(T) instead of throwing.
@@ -303,7 +303,7 @@ namespace GarvoZo
             h.ForeColor = ((bool)holidays[5] && coloured) ? SystemColors.InactiveCaptionText : SystemColors.ControlText;
             return h;
         }
-        public static bool MatchesScheme(this DataRow row, DataColumnCollection columns)
+        public static bool MatchesScheme(DataRow row, DataColumnCollection columns)
         {
             // A different column count fails at once; after that each value must match its
             // column's exact DataType, or be DBNull where the column allows it.
@@ -331,7 +331,7 @@ namespace GarvoZo
         /// Contract rows use columns 2 start, 3 active flag, 4 position, 5 hours, 6 holidays; an
         /// inactive contract only shows "terminated".
         /// </summary>
-        public static string FullDescription(this DataRow row, bool role, bool hours, bool holidays)
+        public static string FullDescription(DataRow row, bool role, bool hours, bool holidays)
         {
             string data = string.Empty;
             DateTime start = (DateTime)row[2];

@@ -1,9 +1,5 @@
 namespace GarvoZo
 {
-    public enum OpenFileMode
-    {
-        OnlyOpenExisting, OnlyCreateNew, ChoiceEnabled, ChoiceDisabled
-    }
     public class OpenFileFormMode
     {
         public OpenFileMode SQLiteFile, RotasFile;

@@ -104,8 +104,8 @@ namespace GarvoZo
                 // constructor), so this catch also covers exceptions escaping the message loop.
                 try
                 {
-                    program = new Program();
                     CurrentTheme = new Theme();
+                    program = new Program();
                 }
                 catch (Exception ex)
                 {

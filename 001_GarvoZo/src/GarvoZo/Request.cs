@@ -76,7 +76,7 @@ namespace GarvoZo
                     if (endDate.Value < DateTime.Now)
                         return Resources.RequestStatus_Passed;
                 if (Pending)
-                    return Resources.RequestStatus_Pending;
+                    return Resources.STATUS_Pending;
                 else
                     return Resources.RequestStatus_Active;
             }

@@ -50,6 +50,7 @@ namespace GarvoZo
         public Staff Employees;
         [NonSerialized]
         internal Generator.Report Report;
+        [field: NonSerialized]
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         public void RecomputeTotalHoursField()
@@ -62,7 +63,7 @@ namespace GarvoZo
                 // the week. For example, 37.5 on and 4 off gives "37.5 (+4 " + abbreviation + ")".
                 // With 0 off-productivity the bracket is left out.
                 var total = TotalHours()[7];
-                TotalHoursString = total.OnProductivity + (total.OffProductivity > 0 ? " (+" + total.OffProductivity + " " + Properties.Resources.OFFPROD_Abbrev + ")" : string.Empty);
+                TotalHoursString = total.OnProductivity + (total.OffProductivity > 0 ? " (+" + total.OffProductivity + " " + Properties.Resources.POSITION_SHORT_OffProd + ")" : string.Empty);
             }
         }
 
@@ -144,7 +145,7 @@ namespace GarvoZo
                 if (value != _bndTotalHours)
                 {
                     _bndTotalHours = value;
-                    TriggerPropertyChanged("bndTotalHours");
+                    TriggerPropertyChanged("TotalHoursString");
                 }
             }
         }
@@ -157,7 +158,7 @@ namespace GarvoZo
                 if (value != _bndWhoOnHolidays)
                 {
                     _bndWhoOnHolidays = value;
-                    TriggerPropertyChanged("bndWhoonHolidays");
+                    TriggerPropertyChanged("WhoOnHolidays");
                 }
             }
         }
@@ -193,7 +194,7 @@ namespace GarvoZo
                 bool admitted = Program.Logged.CanEditRota(Monday);
                 // Empty and editable gives ADD, empty and not editable gives NIL, filled and
                 // editable gives Open, and filled and not editable gives Closed.
-                return IsEmpty ? (admitted ? RotaAction.ADD : RotaAction.NIL) : (admitted ? RotaAction.Open : RotaAction.Closed);
+                return IsEmpty ? (admitted ? RotaAction.Create : RotaAction.None) : (admitted ? RotaAction.Edit : RotaAction.View);
             }
         }
 
@@ -235,14 +236,18 @@ namespace GarvoZo
         }
 
         public delegate void OnDayStatusesUpdatedEventHandler(Weekday[] pDays);
+        [field: NonSerialized]
         public event OnDayStatusesUpdatedEventHandler OnDayStatusesUpdated;
 
         public delegate bool delOnShuttingDayWithShifts(Weekday[] days);
+        [field: NonSerialized]
         public event delOnShuttingDayWithShifts OnShuttingDayWithShifts;
 
         public delegate void OnViolatingRequestEventHandler(long pEmployeeID, Request[] pRequests);
+        [field: NonSerialized]
         public event OnViolatingRequestEventHandler OnViolatingRequest;
 
+        [field: NonSerialized]
         public override event Sheet.OnDataChangedEventHandler OnDataChanged;
 
         public bool[] StatusesAsBoolArray(SpecialDayStatus pWhich)
@@ -309,7 +314,7 @@ namespace GarvoZo
             // Unknown employee IDs are ignored.
             if (foo == null) { return; }
 
-            foo.RecalculateContractsHolidaysAndPosition(alsoUpdateOldHolidaysPosition: true, doCountHolidays: true, saveInDB: true, forRota: Monday);
+            foo.RecalculateContractsHolidaysAndPosition(true, true, true, Monday);
 
             foreach (var _cell in this[pEmpID])
             { _cell.Update(); }
@@ -543,18 +548,18 @@ namespace GarvoZo
         /// Manages the totals for Rota.
         /// </summary>
         /// <param name="days"></param>
-        internal void UpdateBottomBar(Weekday[] days)
+        internal void UpdateBottomBar(params Weekday[] days)
         {
             // Slot 0 holds the contract-hours total and slots 1 to 7 hold the days, hence ToInt1.
             // "N" formats with the current culture's separators and two decimals, so 37.5 becomes
             // "37.50".
-            BottomBar[0].Update(updateColouring: true, writeLockInfo: false);
+            BottomBar[0].Update(true, false);
             BottomBar[0].Value = GetSumOfContractHours.GetTotal.ToString("N");
 
             var totals = TotalHours();
             foreach (var day in days)
             {
-                BottomBar[day.ToInt1()].Update(updateColouring: true, writeLockInfo: false);
+                BottomBar[day.ToInt1()].Update(true, false);
                 BottomBar[day.ToInt1()].Value = totals[day.ToInt0()].GetTotal.ToString("N");
             }
         }
@@ -563,7 +568,7 @@ namespace GarvoZo
         {
             // Parent, Day and EmployeeID are overwritten on every shift so they match the cell
             // they are added to.
-            foreach (var _shift in shifts) { _shift.Parent = this; _shift.Day = day; _shift.EmployeeID = rowtag.Int64Value; this.addShift(day, rowtag, _shift); }
+            foreach (Shift _shift in shifts) { _shift.Parent = this; _shift.Day = day; _shift.EmployeeID = rowtag.Int64Value; this.addShift(day, rowtag, _shift); }
 
             Cell cell = this[rowtag][day.ToInt1()];
 
@@ -578,7 +583,7 @@ namespace GarvoZo
                     var requestsInThisCell = cell.GetMyRequests;
                     // Requests are checked for collisions only when refreshAndClick is true, so
                     // silent adds never raise OnViolatingRequest.
-                    var collided_reqs = requestsInThisCell.WhichCollideWith(shifts.ToArray(), grinding: true);
+                    var collided_reqs = requestsInThisCell.WhichCollideWith(shifts.ToArray(), true);
                     if (collided_reqs != null && collided_reqs.Length > 0)
                     {
                         if (this.OnViolatingRequest != null)

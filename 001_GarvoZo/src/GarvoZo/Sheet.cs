@@ -31,6 +31,7 @@ namespace GarvoZo
         [NonSerialized]
         private Boolean _Modified = false;
         public delegate void OnModifiedChangedEventHandler(Boolean pNewValue);
+        [field: NonSerialized]
         public event OnModifiedChangedEventHandler OnModifiedChanged;
         internal void SuppressModifiedChanged() { _OnModifiedChangedSuppressed = true; }
         internal void ResumeModifiedChanged() { _OnModifiedChangedSuppressed = false; }
@@ -56,6 +57,7 @@ namespace GarvoZo
         #region Data Changed Event
 
         public delegate void OnDataChangedEventHandler(RowTag[] rowtags, Weekday[] days);
+        [field: NonSerialized]
         public virtual event OnDataChangedEventHandler OnDataChanged;
 
         /// <summary>
@@ -188,9 +190,9 @@ namespace GarvoZo
             var result = new Cell[cols];
             for (Int32 i = 0; i < Sheet.cols; i++)
             {
-                // Each cell is created with (Weekday)i, matching its column index, and updated
+                // Each cell is created with its column index i, and updated
                 // straight away so its display is initialised.
-                result[i] = new Cell(parent, (Weekday)i, tag);
+                result[i] = new Cell(parent, i, tag);
                 result[i].Update();
             }
             return result;
@@ -206,7 +208,9 @@ namespace GarvoZo
         #region Event Handling
 
         public delegate void OnCellChangedEventHandler(Cell pCell);
+        [field: NonSerialized]
         public event OnCellChangedEventHandler OnCellValueChanged;
+        [field: NonSerialized]
         public event OnCellChangedEventHandler OnCellStyleChanged;
 
         public void TriggerOnCellValueChangedEvent(Cell pCell)
@@ -310,6 +314,7 @@ namespace GarvoZo
         #region Process
 
         public delegate Boolean OnLeavingModifiedEntityEventHandler();
+        [field: NonSerialized]
         public event OnLeavingModifiedEntityEventHandler OnLeavingModifiedEntity;
 
         public Boolean OKLeaving()

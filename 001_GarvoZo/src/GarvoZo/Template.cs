@@ -11,6 +11,7 @@ namespace GarvoZo
         #region Data memebers
 
         string _Name = "";
+        [field: NonSerialized]
         public override event OnDataChangedEventHandler OnDataChanged;
 
         public WorkingHoursSpan[] WorkingHours;
@@ -35,8 +36,10 @@ namespace GarvoZo
         }
 
         public delegate bool OnWorkingHoursMismatchEventHandler(System.Collections.Generic.Dictionary<Shift, Mismatch> mismatchedShifts);
+        [field: NonSerialized]
         public event OnWorkingHoursMismatchEventHandler OnWorkingHoursMismatch;
         public delegate void OnWorkingHoursUpdatedEventHandler(WorkingHoursSpan[] pNewHours, Weekday[] pDays);
+        [field: NonSerialized]
         public event OnWorkingHoursUpdatedEventHandler OnWorkingHoursUpdated;
         #region Functions
 
@@ -88,7 +91,7 @@ namespace GarvoZo
         /// OnWorkingHoursMismatch leaves all days at their old hours. With no handler attached, the
         /// change always goes ahead.
         /// </summary>
-        internal void SetWorkingHours(WorkingHoursSpan hrs, Weekday[] days)
+        internal void SetWorkingHours(WorkingHoursSpan hrs, params Weekday[] days)
         {
             System.Collections.Generic.List<System.Collections.Generic.Dictionary<Shift, Mismatch>> mismatchList;
             mismatchList = new System.Collections.Generic.List<System.Collections.Generic.Dictionary<Shift, Mismatch>>();
@@ -141,7 +144,7 @@ namespace GarvoZo
         {
             // Each shift is stamped with the day and with the role read from column 0 of the
             // target row before it is stored.
-            foreach (var shift in shifts)
+            foreach (Shift shift in shifts)
             {
                 shift.Day = day;
                 shift.JobPosition = this[rowtag.GuidValue][0].RoleValue;

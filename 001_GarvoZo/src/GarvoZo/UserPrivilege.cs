@@ -22,6 +22,10 @@ namespace GarvoZo
     /// 8 - CAN_EDIT_ROTAS<p></p>
     /// 9 - CAN_EDIT_PAST_ROTAS<p></p>
     /// 10 - CAN_EDIT_TEMPLATES (working hours, departments.. etc.)</remarks>
+    /// <summary>
+    /// Flags on short: each privilege is one bit, and the highest used is 1024, so five more bits
+    /// fit before reaching the sign bit.
+    /// </summary>
     [Flags]
     public enum UserPrivilege : short
     {
@@ -73,6 +77,22 @@ namespace GarvoZo
         /// Whether the user can edit templates (working hours, departments.. etc.)
         /// </summary>
         , CAN_EDIT_TEMPLATES = 1 << 10
+        // The same bits under the names that User and Settings use.
+        ,
+        ViewingStaff = 1,
+        EditingStaff = 2,
+        DeletingStaff = 4,
+        EditingContracts = 8,
+        EditingHolidays = 16,
+        EditingPastHolidays = 32,
+        ViewingRequests = 64,
+        EditingRequests = 128,
+        EditingRotas = 256,
+        /// <summary>
+        /// Separate bit from EditingRotas; holding one does not imply the other.
+        /// </summary>
+        EditingPastRotas = 512,
+        EditingTemplates = 1024
     }
     /******************************************************************/
     public static class UserPrivilegeExtensions

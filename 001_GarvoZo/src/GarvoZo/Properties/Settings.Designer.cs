@@ -7,9 +7,10 @@ namespace GarvoZo.Properties {
         
         private static Settings defaultInstance = ((Settings)(global::System.Configuration.ApplicationSettingsBase.Synchronized(new Settings())));
         
-        public static Settings Default {
+        // The settings themselves stand in GarvoZo.Settings; this name hands them on.
+        public static global::GarvoZo.Settings Default {
             get {
-                return defaultInstance;
+                return global::GarvoZo.Settings.Default;
             }
         }
     }

@@ -1,0 +1,161 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Runtime.Serialization.Formatters.Binary;
+
+namespace GarvoZo
+{
+    /// <summary>
+    /// The rota data file: its templates by name and its weeks by Monday, saved as one binary
+    /// serialized object.
+    /// </summary>
+    [Serializable]
+    public class DataFile : IModifiable
+    {
+        /// <summary>
+        /// Which templates an import copies: all of them, a taken name getting a free one, or
+        /// only those whose names are not taken yet.
+        /// </summary>
+        public enum CopyThose
+        {
+            All,
+            OnlyNew
+        }
+
+        public readonly DateTime FirstMonday;
+        internal Dictionary<string, Template> _templates = new Dictionary<string, Template>();
+        internal SortedDictionary<DateTime, Rota> _rotas = new SortedDictionary<DateTime, Rota>();
+
+        [NonSerialized]
+        string _fileName;
+        [NonSerialized]
+        bool _modified;
+        [field: NonSerialized]
+        public event Sheet.OnModifiedChangedEventHandler OnModifiedChanged;
+        [field: NonSerialized]
+        public event Sheet.OnLeavingModifiedEntityEventHandler OnLeavingModifiedEntity;
+
+        public DataFile(DateTime pFirstMonday)
+        {
+            FirstMonday = pFirstMonday.MondayOfThatWeek();
+        }
+
+        public string FileName { get { return _fileName; } }
+        public string FileNameNoPath { get { return Path.GetFileName(_fileName); } }
+
+        IEnumerable<Sheet> Sheets { get { return _templates.Values.Cast<Sheet>().Concat(_rotas.Values); } }
+
+        /// <summary>
+        /// Any change to one of the file's sheets makes the file modified; clearing it clears
+        /// theirs.
+        /// </summary>
+        public bool Modified
+        {
+            get { return _modified; }
+            set
+            {
+                if (!value) foreach (Sheet sheet in Sheets) sheet.Modified = false;
+                if (value == _modified) return;
+                _modified = value;
+                if (OnModifiedChanged != null) OnModifiedChanged(value);
+            }
+        }
+
+        void Watch(Sheet pSheet)
+        {
+            pSheet.OnModifiedChanged += _value => { if (_value) Modified = true; };
+        }
+
+        public bool OKLeaving()
+        {
+            if (!Modified) return true;
+            return OnLeavingModifiedEntity == null || OnLeavingModifiedEntity();
+        }
+
+        /// <summary>
+        /// Writes the file to the stream and closes it; a file stream's name becomes the file's.
+        /// </summary>
+        public void SaveTo(Stream pStream)
+        {
+            FileStream file = pStream as FileStream;
+            using (pStream) new BinaryFormatter().Serialize(pStream, this);
+            if (file != null) _fileName = file.Name;
+            Modified = false;
+        }
+
+        /// <summary>
+        /// Never throws: a file that cannot be read gives its exception and no DataFile.
+        /// </summary>
+        public static KeyValuePair<Exception, DataFile> LoadFrom(string pFileName)
+        {
+            try
+            {
+                using (FileStream stream = File.OpenRead(pFileName))
+                {
+                    DataFile file = (DataFile)new BinaryFormatter().Deserialize(stream);
+                    file._fileName = pFileName;
+                    return new KeyValuePair<Exception, DataFile>(null, file);
+                }
+            }
+            catch (Exception ex)
+            {
+                return new KeyValuePair<Exception, DataFile>(ex, null);
+            }
+        }
+
+        /// <summary>
+        /// Restores what is not saved: the parents of cells and shifts, the popular-shift
+        /// trackers, and each week's working hours from its template.
+        /// </summary>
+        public void SetParentsAndWorkingHours()
+        {
+            foreach (Template template in _templates.Values)
+            {
+                template.SetParent(template);
+                template.ResetTracker();
+                Watch(template);
+            }
+            foreach (Rota rota in _rotas.Values)
+            {
+                Template template;
+                _templates.TryGetValue(rota.TemplateName ?? string.Empty, out template);
+                rota.SetTemplate(rota.TemplateName, template != null ? template.WorkingHours : Template.DefaultHours);
+                rota.SetParent(rota);
+                rota.ResetTracker();
+                Watch(rota);
+            }
+        }
+
+        public Template GetTemplateCopy(string pName)
+        {
+            return _templates[pName].DeepCopy();
+        }
+
+        /// <summary>
+        /// Copies templates from another rota file; throws when that file cannot be read.
+        /// </summary>
+        public void ImportTemplates(string pFileName, CopyThose pWhich)
+        {
+            KeyValuePair<Exception, DataFile> source = LoadFrom(pFileName);
+            if (source.Key != null) throw source.Key;
+            foreach (Template template in source.Value._templates.Values)
+            {
+                string name = template.Name;
+                if (_templates.ContainsKey(name))
+                {
+                    if (pWhich == CopyThose.OnlyNew) continue;
+                    byte number = 1;
+                    while (_templates.ContainsKey(Template.SuggestAlternativeName(template.Name, number))) number++;
+                    name = Template.SuggestAlternativeName(template.Name, number);
+                }
+                template.Name = name;
+                template.SetParent(template);
+                template.ResetTracker();
+                Watch(template);
+                _templates.Add(name, template);
+                Modified = true;
+            }
+        }
+    }
+}

@@ -1,0 +1,36 @@
+using System.Media;
+
+namespace GarvoZo
+{
+    public enum SoundType
+    {
+        Click,
+        StampOrDrop,
+        Done
+    }
+
+    /// <summary>
+    /// Plays the system's sounds, and nothing unless Program.PlaySounds is on.
+    /// </summary>
+    public static class Sounds
+    {
+        public enum Beep { Done = (int)SoundType.Done }
+        public enum Sound { Click = (int)SoundType.Click }
+
+        public static void Play() { Play(SoundType.Click); }
+        public static void Play(int pSound) { Play((SoundType)pSound); }
+        public static void Play(Beep pSound) { Play((SoundType)pSound); }
+        public static void Play(Sound pSound) { Play((SoundType)pSound); }
+
+        public static void Play(SoundType pSound)
+        {
+            if (!Program.PlaySounds) return;
+            switch (pSound)
+            {
+                case SoundType.Done: SystemSounds.Asterisk.Play(); break;
+                case SoundType.StampOrDrop: SystemSounds.Exclamation.Play(); break;
+                default: SystemSounds.Beep.Play(); break;
+            }
+        }
+    }
+}

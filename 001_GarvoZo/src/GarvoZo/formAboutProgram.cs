@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace GarvoZo
+{
+    public partial class formAboutProgram : Form
+    {
+    }
+}
