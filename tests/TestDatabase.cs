@@ -19,6 +19,9 @@ public class TestDatabase : IDisposable
         Program.CurrentTheme = new Theme();
         Program.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
         Program.Logged = new User(-1, "tester", new byte[16], User.FullPrivileges);
+        Program.MRUSQLFiles = new MRUTracker("\\TestMRUSQL", 3);
+        Program.MRURotasFiles = new MRUTracker("\\TestMRURotas", 10);
+        Program.CurrentFile = null;
     }
 
     /// <summary>

@@ -2,8 +2,16 @@ using System.Windows.Forms;
 
 namespace GarvoZo
 {
+    /// <summary>
+    /// Asks for a week on a calendar; the choice is the Monday of the week picked.
+    /// </summary>
     public partial class ChooseWeek : Form
     {
-        public System.DateTime GetChoice { get { return System.DateTime.Today.MondayOfThatWeek(); } }
+        public ChooseWeek()
+        {
+            InitializeComponent();
+        }
+
+        public System.DateTime GetChoice { get { return calWeek.SelectionStart.MondayOfThatWeek(); } }
     }
 }
