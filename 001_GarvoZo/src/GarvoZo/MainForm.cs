@@ -1,5 +1,7 @@
 using System;
+using System.Data;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace GarvoZo
@@ -16,6 +18,39 @@ namespace GarvoZo
         {
             InitializeComponent();
             Text = Properties.Resources.FORM_MAINFORM_Title;
+            cbxStatusFilter.Items.AddRange(new object[] { Properties.Resources.FORM_MAINFORM_CONTRACTSTATUSFILTER_NoFilter_TEXTVALUE,
+                Properties.Resources.FORM_MAINFORM_CONTRACTSTATUSFILTER_EmployedNow_TEXTVALUE, Properties.Resources.FORM_MAINFORM_CONTRACTSTATUSFILTER_WorkingNow_TEXTVALUE });
+            cbxPositionFilter.Items.AddRange(new object[] { Properties.Resources.FORM_MAINFORM_JOBPOSITIONFILTER_AllPositions_TEXTVALUE,
+                Properties.Resources.FORM_MAINFORM_JOBPOSITIONFILTER_Managers_TEXTVALUE, Properties.Resources.FORM_MAINFORM_JOBPOSITIONFILTER_ManagersDeputies_TEXTVALUE,
+                Properties.Resources.FORM_MAINFORM_JOBPOSITIONFILTER_StoreAssistants_TEXTVALUE });
+            cbxStatusFilter.SelectedIndex = cbxPositionFilter.SelectedIndex = 0;
+        }
+
+        /// <summary>
+        /// Refuses a tab that the logged user has not the privilege for.
+        /// </summary>
+        private void tabMain_Selecting(object sender, TabControlCancelEventArgs e)
+        {
+            if (e.TabPage == tabStaff && !Program.Logged.CanViewStaff)
+            {
+                e.Cancel = true;
+                MessageBox.Show(string.Format(Properties.Resources.MESSAGEBOX_ERROR_InsufficientPrivilegesTab_MESSAGE, e.TabPage.Text),
+                    string.Format(Properties.Resources.MESSAGEBOX_ERROR_InsufficientPrivilegesTab_CAPTION, Settings.Default.ROLE_ViewingStaff), MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void tabMain_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            RefreshSelectedTab();
+        }
+
+        /// <summary>
+        /// Fills the tab on show, once files are open and the form is shown to a logged user.
+        /// </summary>
+        private void RefreshSelectedTab()
+        {
+            if (!Visible || SQLiteAccess.FileName == null) return;
+            if (tabMain.SelectedTab == tabStaff && Program.Logged.CanViewStaff) RefreshStaff();
         }
 
         protected override void OnShown(EventArgs e)
@@ -62,6 +97,7 @@ namespace GarvoZo
         {
             Program.CurrentFile.OnModifiedChanged += _modified => UpdateFileState();
             UpdateFileState();
+            RefreshSelectedTab();
         }
 
         /// <summary>
@@ -124,6 +160,133 @@ namespace GarvoZo
         public void SelectEmployee(long pEmployeeID)
         {
         }
+
+        #region Staff
+        internal DataTable StaffTable;
+
+        /// <summary>
+        /// Employed with a hired contract in force today, Starting with one to come, else Not
+        /// Employed.
+        /// </summary>
+        internal static string EmployeeStatus(long pEmployeeID)
+        {
+            DateTime today = DateTime.Today;
+            if (SQLiteAccess.GetContractsForWeek(pEmployeeID, today.MondayOfThatWeek()).Key[Time.ToWeekday(today.DayOfWeek).ToInt0()])
+                return Properties.Resources.EMPLOYEE_STATUS_Employed;
+            if (SQLiteAccess.GetContracts(pEmployeeID).AsEnumerable().Any(_row => (DateTime)_row[2] > today && (bool)_row[3]))
+                return Properties.Resources.EMPLOYEE_STATUS_Starting;
+            return Properties.Resources.EMPLOYEE_STATUS_NotEmployed;
+        }
+
+        private bool PassesStatusFilter(long pEmployeeID, string pStatus)
+        {
+            if (cbxStatusFilter.SelectedIndex == 0) return true;
+            if (pStatus != Properties.Resources.EMPLOYEE_STATUS_Employed) return false;
+            if (cbxStatusFilter.SelectedIndex == 1) return true;
+            DateTime today = DateTime.Today;
+            return !SQLiteAccess.GetHolidaysForWeek(pEmployeeID, today.MondayOfThatWeek(), true).Key[Time.ToWeekday(today.DayOfWeek).ToInt0()];
+        }
+
+        private bool PassesPositionFilter(Position pPosition)
+        {
+            switch (cbxPositionFilter.SelectedIndex)
+            {
+                case 1: return (pPosition & PositionExtensionMethods.Manager) != 0;
+                case 2: return pPosition.IsStoreRunner();
+                case 3: return (pPosition & Position.StoreAssistant) != 0;
+                default: return true;
+            }
+        }
+
+        /// <summary>
+        /// Lists the employees in the order of the setting SQL_staffmembersDefaultSort, as far as
+        /// the filters let them through.
+        /// </summary>
+        internal void RefreshStaff()
+        {
+            StaffTable = new DataTable();
+            StaffTable.Columns.Add("ID", typeof(long));
+            foreach (string column in new[] { "First name", "Last name", "Position", "Status" })
+                StaffTable.Columns.Add(column, typeof(string));
+            if (SQLiteAccess.FileName != null)
+                foreach (DataRow row in SQLiteAccess.GetEmployees())
+                {
+                    Employee employee = new Employee(row);
+                    Position position = row["current_Position"] is long ? ((long)row["current_Position"]).To<Position>() : Position.None;
+                    string status = EmployeeStatus(employee.ID);
+                    if (PassesStatusFilter(employee.ID, status) && PassesPositionFilter(position))
+                        StaffTable.Rows.Add(employee.ID, employee.firstName, employee.lastName, position.ToLongString(), status);
+                }
+            dgvStaff.DataSource = StaffTable;
+            btnAddEmployee.Enabled = btnEditEmployee.Enabled = btnVisas.Enabled = Program.Logged.CanEditStaff;
+            btnDeleteEmployee.Enabled = Program.Logged.CanDeleteStaff;
+        }
+
+        private long? SelectedEmployeeID
+        {
+            get { return dgvStaff.CurrentRow == null ? (long?)null : (long)dgvStaff.CurrentRow.Cells[0].Value; }
+        }
+
+        /// <summary>
+        /// After a change to staff: the list, and the rows of the open week.
+        /// </summary>
+        internal void StaffChanged()
+        {
+            RefreshStaff();
+        }
+
+        private void StaffFilter_Changed(object sender, EventArgs e)
+        {
+            RefreshSelectedTab();
+        }
+
+        private void dgvStaff_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
+            dgvStaff.Columns[0].Visible = false;
+        }
+
+        private void btnAddEmployee_Click(object sender, EventArgs e)
+        {
+            Program.addempToStaffForm = new AddNewEmployee();
+            if (Program.addempToStaffForm.ShowDialog(this) == DialogResult.OK)
+                StaffChanged();
+            Program.addempToStaffForm.Dispose();
+        }
+
+        private void btnEditEmployee_Click(object sender, EventArgs e)
+        {
+            if (SelectedEmployeeID == null) return;
+            Program.updateEmployeeForm = new UpdateEmployee(SelectedEmployeeID.Value);
+            Program.updateEmployeeForm.ShowDialog(this);
+            Program.updateEmployeeForm.Dispose();
+            StaffChanged();
+        }
+
+        private void btnDeleteEmployee_Click(object sender, EventArgs e)
+        {
+            if (SelectedEmployeeID == null) return;
+            if (MessageBox.Show("Delete " + SQLiteAccess.GetEmployeeFullName(SelectedEmployeeID.Value) + " with all their contracts, holidays and requests?", "Delete employee",
+                    MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+                return;
+            SQLiteAccess.DeleteEmployee(SelectedEmployeeID.Value);
+            StaffChanged();
+        }
+
+        private void btnPhoneNumbers_Click(object sender, EventArgs e)
+        {
+            if (SelectedEmployeeID == null) return;
+            string[] numbers = SQLiteAccess.GetEmployeePhoneNumbers(SelectedEmployeeID.Value);
+            using (PhoneNumbers dialog = new PhoneNumbers(SQLiteAccess.GetEmployeeFullName(SelectedEmployeeID.Value), numbers[0], numbers[1]))
+                dialog.ShowDialog(this);
+        }
+
+        private void btnVisas_Click(object sender, EventArgs e)
+        {
+            using (VisaRestrictions dialog = new VisaRestrictions())
+                dialog.ShowDialog(this);
+            StaffChanged();
+        }
+        #endregion
 
         #region Menu
         private void mnuOpen_Click(object sender, EventArgs e)

@@ -190,6 +190,69 @@ namespace GarvoZo
         {
             Execute("UPDATE Employees SET onVisa = @p0 WHERE ID = @p1", pOnVisa, pEmployeeID);
         }
+
+        /// <summary>
+        /// A new, unsaved row of the employees table.
+        /// </summary>
+        public static DataRow SpawnEmployeesRow()
+        {
+            return Query("SELECT * FROM Employees WHERE 0").NewRow();
+        }
+
+        /// <summary>
+        /// Stores the employee's columns 1 to 8 as a new employee and gives the new ID.
+        /// </summary>
+        public static long AddNewEmployee(DataRow pEmployee)
+        {
+            return (long)Query("INSERT INTO Employees (firstName, lastName, phone, mobile, birthDate, sex, address, NIN) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7); " +
+                "SELECT last_insert_rowid()", pEmployee.ItemArray.Skip(1).Take(8).ToArray()).Rows[0][0];
+        }
+
+        public static void UpdateEmployee(DataRow pEmployee)
+        {
+            Execute("UPDATE Employees SET firstName = @p0, lastName = @p1, phone = @p2, mobile = @p3, birthDate = @p4, sex = @p5, address = @p6, NIN = @p7 WHERE ID = @p8",
+                pEmployee.ItemArray.Skip(1).Take(8).Concat(new[] { pEmployee[0] }).ToArray());
+        }
+
+        /// <summary>
+        /// Deletes the employee with their contracts, holidays and requests.
+        /// </summary>
+        public static void DeleteEmployee(long pEmployeeID)
+        {
+            foreach (var table in Schema.Skip(1))
+                Execute("DELETE FROM " + table.Key + " WHERE employeeID = @p0", pEmployeeID);
+            Execute("DELETE FROM Employees WHERE ID = @p0", pEmployeeID);
+        }
+        #endregion
+
+        #region Contracts
+        /// <summary>
+        /// The employee's contracts by date, each described, in column 8, by what it changed.
+        /// </summary>
+        public static DataTable GetContracts(long pEmployeeID)
+        {
+            DataTable table = Query("SELECT * FROM Contracts WHERE employeeID = @p0 ORDER BY effectiveDate, ID", pEmployeeID);
+            table.Columns.Add("description", typeof(string));
+            table.AsEnumerable().OrderBy(_row => (DateTime)_row[2]).DescribeAllContracts();
+            return table;
+        }
+
+        public static void AddNewContract(long pEmployeeID, DataRow pContract)
+        {
+            Execute("INSERT INTO Contracts (employeeID, effectiveDate, hired, position, contractHours, holidayAllowance, comments) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6)",
+                new[] { (object)pEmployeeID }.Concat(pContract.ItemArray.Skip(2).Take(6)).ToArray());
+        }
+
+        public static void UpdateContract(DataRow pContract)
+        {
+            Execute("UPDATE Contracts SET effectiveDate = @p0, hired = @p1, position = @p2, contractHours = @p3, holidayAllowance = @p4, comments = @p5 WHERE ID = @p6",
+                pContract.ItemArray.Skip(2).Take(6).Concat(new[] { pContract[0] }).ToArray());
+        }
+
+        public static void DeleteContract(long pContractID)
+        {
+            Execute("DELETE FROM Contracts WHERE ID = @p0", pContractID);
+        }
         #endregion
 
         #region Holidays
