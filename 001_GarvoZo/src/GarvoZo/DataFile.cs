@@ -127,6 +127,37 @@ namespace GarvoZo
             }
         }
 
+        /// <summary>
+        /// Adds a week to the file, or puts it in place of the one it had for that Monday.
+        /// </summary>
+        internal void AddRota(Rota pRota)
+        {
+            _rotas[pRota.Monday] = pRota;
+            Watch(pRota);
+            Modified = true;
+        }
+
+        /// <summary>
+        /// The weeks to offer: the file's own, and empty ones from CALENDAR_PaddingBackwards weeks
+        /// before this week (but not before the file's first) to CALENDAR_PaddingAhead weeks after
+        /// the last week with a rota, or after this week.
+        /// </summary>
+        internal List<Rota> GetCalendar()
+        {
+            DateTime thisMonday = DateTime.Today.MondayOfThatWeek();
+            DateTime first = thisMonday.AddDays(-7 * Settings.Default.CALENDAR_PaddingBackwards);
+            if (first < FirstMonday) first = FirstMonday;
+            DateTime last = new[] { thisMonday, FirstMonday }.Concat(_rotas.Keys).Max().AddDays(7 * Settings.Default.CALENDAR_PaddingAhead);
+            if (_rotas.Count > 0 && _rotas.Keys.First() < first) first = _rotas.Keys.First();
+            List<Rota> weeks = new List<Rota>();
+            for (DateTime monday = first; monday <= last; monday = monday.AddDays(7))
+            {
+                Rota rota;
+                weeks.Add(_rotas.TryGetValue(monday, out rota) ? rota : Rota.GetEmpty(monday));
+            }
+            return weeks;
+        }
+
         public Template GetTemplateCopy(string pName)
         {
             return _templates[pName].DeepCopy();

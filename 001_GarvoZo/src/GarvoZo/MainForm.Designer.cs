@@ -42,6 +42,32 @@ namespace GarvoZo
             this.lblSaved = new System.Windows.Forms.ToolStripStatusLabel();
             this.lblFiles = new System.Windows.Forms.ToolStripStatusLabel();
             this.tabMain = new System.Windows.Forms.TabControl();
+            this.mnuWeek = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuDayStatus = new System.Windows.Forms.ToolStripMenuItem();
+            this.tabCalendar = new System.Windows.Forms.TabPage();
+            this.dgvCalendar = new System.Windows.Forms.DataGridView();
+            this.colWeek = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colDays = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colTemplate = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colHours = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colOnHolidays = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colAction = new System.Windows.Forms.DataGridViewButtonColumn();
+            this.tabWeek = new System.Windows.Forms.TabPage();
+            this.svWeek = new GarvoZo.SheetView();
+            this.svWeekColumn0 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.svWeekColumn1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.svWeekColumn2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.svWeekColumn3 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.svWeekColumn4 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.svWeekColumn5 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.svWeekColumn6 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.svWeekColumn7 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.pnlWeekInfo = new System.Windows.Forms.FlowLayoutPanel();
+            this.lblWeek = new System.Windows.Forms.Label();
+            this.lblTotalHours = new System.Windows.Forms.Label();
+            this.lblContractHours = new System.Windows.Forms.Label();
+            this.lblOffProdHours = new System.Windows.Forms.Label();
+            this.lblCellStatus = new System.Windows.Forms.Label();
             this.tabStaff = new System.Windows.Forms.TabPage();
             this.dgvStaff = new System.Windows.Forms.DataGridView();
             this.pnlStaffTools = new System.Windows.Forms.FlowLayoutPanel();
@@ -58,6 +84,11 @@ namespace GarvoZo
             this.staMain.SuspendLayout();
             this.tabMain.SuspendLayout();
             this.tabStaff.SuspendLayout();
+            this.tabCalendar.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvCalendar)).BeginInit();
+            this.tabWeek.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.svWeek)).BeginInit();
+            this.pnlWeekInfo.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgvStaff)).BeginInit();
             this.pnlStaffTools.SuspendLayout();
             this.SuspendLayout();
@@ -66,6 +97,7 @@ namespace GarvoZo
             // 
             this.mnuMain.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.mnuFile,
+            this.mnuWeek,
             this.mnuHelp});
             this.mnuMain.Location = new System.Drawing.Point(0, 0);
             this.mnuMain.Name = "mnuMain";
@@ -156,12 +188,216 @@ namespace GarvoZo
             // 
             // tabMain
             // 
+            this.tabMain.Controls.Add(this.tabCalendar);
+            this.tabMain.Controls.Add(this.tabWeek);
             this.tabMain.Controls.Add(this.tabStaff);
             this.tabMain.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabMain.Name = "tabMain";
             this.tabMain.TabIndex = 2;
             this.tabMain.Selecting += new System.Windows.Forms.TabControlCancelEventHandler(this.tabMain_Selecting);
             this.tabMain.SelectedIndexChanged += new System.EventHandler(this.tabMain_SelectedIndexChanged);
+            // 
+            // mnuWeek
+            // 
+            this.mnuWeek.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mnuDayStatus});
+            this.mnuWeek.Name = "mnuWeek";
+            this.mnuWeek.Text = "&Week";
+            // 
+            // mnuDayStatus
+            // 
+            this.mnuDayStatus.Enabled = false;
+            this.mnuDayStatus.Name = "mnuDayStatus";
+            this.mnuDayStatus.Text = "&Day status...";
+            this.mnuDayStatus.Click += new System.EventHandler(this.mnuDayStatus_Click);
+            // 
+            // tabCalendar
+            // 
+            this.tabCalendar.Controls.Add(this.dgvCalendar);
+            this.tabCalendar.Name = "tabCalendar";
+            this.tabCalendar.Text = "Weeks";
+            this.tabCalendar.UseVisualStyleBackColor = true;
+            // 
+            // dgvCalendar
+            // 
+            this.dgvCalendar.AllowUserToAddRows = false;
+            this.dgvCalendar.AllowUserToDeleteRows = false;
+            this.dgvCalendar.AutoGenerateColumns = false;
+            this.dgvCalendar.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.colWeek,
+            this.colDays,
+            this.colTemplate,
+            this.colHours,
+            this.colOnHolidays,
+            this.colAction});
+            this.dgvCalendar.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dgvCalendar.MultiSelect = false;
+            this.dgvCalendar.Name = "dgvCalendar";
+            this.dgvCalendar.ReadOnly = true;
+            this.dgvCalendar.RowHeadersVisible = false;
+            this.dgvCalendar.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.dgvCalendar.TabIndex = 0;
+            this.dgvCalendar.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvCalendar_CellContentClick);
+            this.dgvCalendar.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dgvCalendar_CellFormatting);
+            // 
+            // colWeek
+            // 
+            this.colWeek.DataPropertyName = "bndWhichWeek";
+            this.colWeek.Name = "colWeek";
+            this.colWeek.Width = 50;
+            // 
+            // colDays
+            // 
+            this.colDays.DataPropertyName = "bndDays";
+            this.colDays.Name = "colDays";
+            this.colDays.Width = 150;
+            // 
+            // colTemplate
+            // 
+            this.colTemplate.DataPropertyName = "bndTemplateName";
+            this.colTemplate.Name = "colTemplate";
+            this.colTemplate.Width = 120;
+            // 
+            // colHours
+            // 
+            this.colHours.DataPropertyName = "TotalHoursString";
+            this.colHours.Name = "colHours";
+            this.colHours.Width = 100;
+            // 
+            // colOnHolidays
+            // 
+            this.colOnHolidays.DataPropertyName = "WhoOnHolidays";
+            this.colOnHolidays.Name = "colOnHolidays";
+            this.colOnHolidays.Width = 400;
+            // 
+            // colAction
+            // 
+            this.colAction.DataPropertyName = "bndAction";
+            this.colAction.Name = "colAction";
+            this.colAction.Width = 80;
+            // 
+            // tabWeek
+            // 
+            this.tabWeek.Controls.Add(this.svWeek);
+            this.tabWeek.Controls.Add(this.lblCellStatus);
+            this.tabWeek.Controls.Add(this.pnlWeekInfo);
+            this.tabWeek.Name = "tabWeek";
+            this.tabWeek.Text = "Week";
+            this.tabWeek.UseVisualStyleBackColor = true;
+            // 
+            // svWeek
+            // 
+            this.svWeek.AllowDrop = true;
+            this.svWeek.AllowUserToAddRows = false;
+            this.svWeek.AllowUserToDeleteRows = false;
+            this.svWeek.AllowUserToResizeRows = false;
+            this.svWeek.AutoSizeRowsMode = System.Windows.Forms.DataGridViewAutoSizeRowsMode.AllCells;
+            this.svWeek.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.svWeek.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.svWeekColumn0,
+            this.svWeekColumn1,
+            this.svWeekColumn2,
+            this.svWeekColumn3,
+            this.svWeekColumn4,
+            this.svWeekColumn5,
+            this.svWeekColumn6,
+            this.svWeekColumn7});
+            this.svWeek.DefaultCellStyle.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
+            this.svWeek.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.svWeek.MultiSelect = false;
+            this.svWeek.Name = "svWeek";
+            this.svWeek.RowHeadersVisible = false;
+            this.svWeek.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.CellSelect;
+            this.svWeek.TabIndex = 1;
+            // 
+            // svWeekColumn0
+            // 
+            this.svWeekColumn0.Name = "svWeekColumn0";
+            this.svWeekColumn0.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.svWeekColumn0.Width = 160;
+            // 
+            // svWeekColumn1
+            // 
+            this.svWeekColumn1.Name = "svWeekColumn1";
+            this.svWeekColumn1.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.svWeekColumn1.Width = 120;
+            // 
+            // svWeekColumn2
+            // 
+            this.svWeekColumn2.Name = "svWeekColumn2";
+            this.svWeekColumn2.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.svWeekColumn2.Width = 120;
+            // 
+            // svWeekColumn3
+            // 
+            this.svWeekColumn3.Name = "svWeekColumn3";
+            this.svWeekColumn3.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.svWeekColumn3.Width = 120;
+            // 
+            // svWeekColumn4
+            // 
+            this.svWeekColumn4.Name = "svWeekColumn4";
+            this.svWeekColumn4.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.svWeekColumn4.Width = 120;
+            // 
+            // svWeekColumn5
+            // 
+            this.svWeekColumn5.Name = "svWeekColumn5";
+            this.svWeekColumn5.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.svWeekColumn5.Width = 120;
+            // 
+            // svWeekColumn6
+            // 
+            this.svWeekColumn6.Name = "svWeekColumn6";
+            this.svWeekColumn6.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.svWeekColumn6.Width = 120;
+            // 
+            // svWeekColumn7
+            // 
+            this.svWeekColumn7.Name = "svWeekColumn7";
+            this.svWeekColumn7.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.svWeekColumn7.Width = 120;
+            // 
+            // pnlWeekInfo
+            // 
+            this.pnlWeekInfo.AutoSize = true;
+            this.pnlWeekInfo.Controls.Add(this.lblWeek);
+            this.pnlWeekInfo.Controls.Add(this.lblTotalHours);
+            this.pnlWeekInfo.Controls.Add(this.lblContractHours);
+            this.pnlWeekInfo.Controls.Add(this.lblOffProdHours);
+            this.pnlWeekInfo.Dock = System.Windows.Forms.DockStyle.Top;
+            this.pnlWeekInfo.Name = "pnlWeekInfo";
+            this.pnlWeekInfo.TabIndex = 0;
+            // 
+            // lblWeek
+            // 
+            this.lblWeek.AutoSize = true;
+            this.lblWeek.Margin = new System.Windows.Forms.Padding(3, 6, 24, 6);
+            this.lblWeek.Name = "lblWeek";
+            // 
+            // lblTotalHours
+            // 
+            this.lblTotalHours.AutoSize = true;
+            this.lblTotalHours.Margin = new System.Windows.Forms.Padding(3, 6, 24, 6);
+            this.lblTotalHours.Name = "lblTotalHours";
+            // 
+            // lblContractHours
+            // 
+            this.lblContractHours.AutoSize = true;
+            this.lblContractHours.Margin = new System.Windows.Forms.Padding(3, 6, 24, 6);
+            this.lblContractHours.Name = "lblContractHours";
+            // 
+            // lblOffProdHours
+            // 
+            this.lblOffProdHours.AutoSize = true;
+            this.lblOffProdHours.Margin = new System.Windows.Forms.Padding(3, 6, 24, 6);
+            this.lblOffProdHours.Name = "lblOffProdHours";
+            // 
+            // lblCellStatus
+            // 
+            this.lblCellStatus.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.lblCellStatus.Name = "lblCellStatus";
+            this.lblCellStatus.Size = new System.Drawing.Size(1000, 20);
             // 
             // tabStaff
             // 
@@ -285,6 +521,13 @@ namespace GarvoZo
             this.pnlStaffTools.ResumeLayout(false);
             this.pnlStaffTools.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgvStaff)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvCalendar)).EndInit();
+            this.tabCalendar.ResumeLayout(false);
+            this.pnlWeekInfo.ResumeLayout(false);
+            this.pnlWeekInfo.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.svWeek)).EndInit();
+            this.tabWeek.ResumeLayout(false);
+            this.tabWeek.PerformLayout();
             this.tabStaff.ResumeLayout(false);
             this.tabStaff.PerformLayout();
             this.tabMain.ResumeLayout(false);
@@ -309,6 +552,32 @@ namespace GarvoZo
         private System.Windows.Forms.ToolStripStatusLabel lblSaved;
         private System.Windows.Forms.ToolStripStatusLabel lblFiles;
         internal System.Windows.Forms.TabControl tabMain;
+        private System.Windows.Forms.ToolStripMenuItem mnuWeek;
+        internal System.Windows.Forms.ToolStripMenuItem mnuDayStatus;
+        internal System.Windows.Forms.TabPage tabCalendar;
+        internal System.Windows.Forms.DataGridView dgvCalendar;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colWeek;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colDays;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colTemplate;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colHours;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colOnHolidays;
+        private System.Windows.Forms.DataGridViewButtonColumn colAction;
+        internal System.Windows.Forms.TabPage tabWeek;
+        internal GarvoZo.SheetView svWeek;
+        private System.Windows.Forms.DataGridViewTextBoxColumn svWeekColumn0;
+        private System.Windows.Forms.DataGridViewTextBoxColumn svWeekColumn1;
+        private System.Windows.Forms.DataGridViewTextBoxColumn svWeekColumn2;
+        private System.Windows.Forms.DataGridViewTextBoxColumn svWeekColumn3;
+        private System.Windows.Forms.DataGridViewTextBoxColumn svWeekColumn4;
+        private System.Windows.Forms.DataGridViewTextBoxColumn svWeekColumn5;
+        private System.Windows.Forms.DataGridViewTextBoxColumn svWeekColumn6;
+        private System.Windows.Forms.DataGridViewTextBoxColumn svWeekColumn7;
+        private System.Windows.Forms.FlowLayoutPanel pnlWeekInfo;
+        private System.Windows.Forms.Label lblWeek;
+        internal System.Windows.Forms.Label lblTotalHours;
+        internal System.Windows.Forms.Label lblContractHours;
+        internal System.Windows.Forms.Label lblOffProdHours;
+        internal System.Windows.Forms.Label lblCellStatus;
         internal System.Windows.Forms.TabPage tabStaff;
         internal System.Windows.Forms.DataGridView dgvStaff;
         private System.Windows.Forms.FlowLayoutPanel pnlStaffTools;

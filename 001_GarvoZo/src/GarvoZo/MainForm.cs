@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.ComponentModel;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -24,6 +26,30 @@ namespace GarvoZo
                 Properties.Resources.FORM_MAINFORM_JOBPOSITIONFILTER_Managers_TEXTVALUE, Properties.Resources.FORM_MAINFORM_JOBPOSITIONFILTER_ManagersDeputies_TEXTVALUE,
                 Properties.Resources.FORM_MAINFORM_JOBPOSITIONFILTER_StoreAssistants_TEXTVALUE });
             cbxStatusFilter.SelectedIndex = cbxPositionFilter.SelectedIndex = 0;
+            colWeek.HeaderText = Properties.Resources.CALENDARColumn_Week;
+            colDays.HeaderText = Properties.Resources.CALENDARColumn_Days;
+            colTemplate.HeaderText = Properties.Resources.CALENDARColumn_Template;
+            colHours.HeaderText = Properties.Resources.CALENDARColumn_Hours;
+            colOnHolidays.HeaderText = Properties.Resources.CALENDARColumn_OnHolidays;
+            colAction.HeaderText = Properties.Resources.CALENDARColumn_Action;
+            svWeek.Columns[0].HeaderText = Properties.Resources.DATAGRID_Header_Employee;
+            svWeek.OnRefreshTotalHours += svWeek_OnRefreshTotalHours;
+            svWeek.OnCellEntered += _cell => lblCellStatus.Text = _cell.ToStringForMainForm();
+            svWeek.OnMustRecalculateDiscrepancies += svWeek_OnMustRecalculateDiscrepancies;
+            svWeek.CellMouseDown += PopupMenuEntry.ShowContextMenu;
+            svWeek.CellMouseUp += ShowCellContextMenu;
+        }
+
+        /// <summary>
+        /// Shows the right-click menu that PopupMenuEntry put on the cell, where the grid does
+        /// not show it by itself.
+        /// </summary>
+        private void ShowCellContextMenu(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            DataGridView grid = (DataGridView)sender;
+            if (e.Button != MouseButtons.Right || e.RowIndex < 0 || e.ColumnIndex < 0) return;
+            ContextMenuStrip menu = grid[e.ColumnIndex, e.RowIndex].ContextMenuStrip;
+            if (menu != null && !menu.Visible) menu.Show(Cursor.Position);
         }
 
         /// <summary>
@@ -51,6 +77,7 @@ namespace GarvoZo
         {
             if (!Visible || SQLiteAccess.FileName == null) return;
             if (tabMain.SelectedTab == tabStaff && Program.Logged.CanViewStaff) RefreshStaff();
+            if (tabMain.SelectedTab == tabCalendar && Program.CurrentFile != null) RefreshCalendar();
         }
 
         protected override void OnShown(EventArgs e)
@@ -95,6 +122,7 @@ namespace GarvoZo
 
         internal void FilesOpened()
         {
+            CloseWeek();
             Program.CurrentFile.OnModifiedChanged += _modified => UpdateFileState();
             UpdateFileState();
             RefreshSelectedTab();
@@ -233,6 +261,7 @@ namespace GarvoZo
         internal void StaffChanged()
         {
             RefreshStaff();
+            if (_openRota != null) svWeek.RefreshRefillRota();
         }
 
         private void StaffFilter_Changed(object sender, EventArgs e)
@@ -285,6 +314,153 @@ namespace GarvoZo
             using (VisaRestrictions dialog = new VisaRestrictions())
                 dialog.ShowDialog(this);
             StaffChanged();
+        }
+        #endregion
+
+        #region Weeks
+        internal BindingList<Rota> Calendar;
+        internal Rota _openRota;
+        private Template _openRotaTemplate;
+        private readonly HashSet<Rota> _boundRotas = new HashSet<Rota>();
+
+        /// <summary>
+        /// Lists the weeks of the open file, with their hours and who is away.
+        /// </summary>
+        internal void RefreshCalendar()
+        {
+            Calendar = new BindingList<Rota>(Program.CurrentFile.GetCalendar());
+            foreach (Rota rota in Calendar)
+            {
+                if (!rota.IsEmpty && rota.Employees == null) rota.Activate();
+                rota.FillHolidayLists();
+                rota.RecomputeTotalHoursField();
+            }
+            dgvCalendar.DataSource = Calendar;
+        }
+
+        private void dgvCalendar_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            if (e.RowIndex >= 0 && e.RowIndex < Calendar.Count && Calendar[e.RowIndex] == _openRota)
+                e.CellStyle.BackColor = Settings.Default.DGRIDCalendar_CurrentlyEditedBackColor;
+        }
+
+        private void dgvCalendar_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex < 0 || e.ColumnIndex != colAction.Index) return;
+            Rota rota = Calendar[e.RowIndex];
+            switch (rota.ProperAction)
+            {
+                case RotaAction.Create:
+                    Program.frmChooseBaseTemplate = new ChooseTemplate(Properties.Resources.FORM_CHOOSETEMPLATE_GroupBoxCaption_CreateRota);
+                    if (Program.frmChooseBaseTemplate.ShowDialog(this) == DialogResult.OK && Program.frmChooseBaseTemplate.Choice != null)
+                        CreateWeek(rota.Monday, Program.frmChooseBaseTemplate.Choice);
+                    Program.frmChooseBaseTemplate.Dispose();
+                    break;
+                case RotaAction.Edit:
+                case RotaAction.View:
+                    OpenWeek(rota);
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// Creates the week from the template, adds it to the file and opens it.
+        /// </summary>
+        internal Rota CreateWeek(DateTime pMonday, string pTemplateName)
+        {
+            if (!LeaveWeek()) return null;
+            Rota rota = new Rota(pMonday, Program.CurrentFile._templates[pTemplateName]);
+            Program.CurrentFile.AddRota(rota);
+            if (Calendar != null)
+                for (int i = 0; i < Calendar.Count; i++)
+                    if (Calendar[i].Monday == pMonday) Calendar[i] = rota;
+            OpenWeek(rota);
+            return rota;
+        }
+
+        /// <summary>
+        /// Asks, when the open week has unsaved changes, whether it may be left.
+        /// </summary>
+        internal bool LeaveWeek()
+        {
+            return _openRota == null || _openRota.OKLeaving();
+        }
+
+        private void CloseWeek()
+        {
+            _openRota = null;
+            svWeek.Rows.Clear();
+            mnuDayStatus.Enabled = false;
+        }
+
+        /// <summary>
+        /// Shows the week in the grid, editable when the logged user may edit it.
+        /// </summary>
+        internal bool OpenWeek(Rota pRota)
+        {
+            if (pRota != _openRota && !LeaveWeek()) return false;
+            _openRota = pRota;
+            if (pRota.Employees == null) pRota.Activate();
+            pRota.Refresh();
+            pRota.ActivateCellStyles();
+            pRota.ResetTracker();
+            _openRotaTemplate = Program.CurrentFile._templates.ContainsKey(pRota.TemplateName ?? string.Empty) ? Program.CurrentFile.GetTemplateCopy(pRota.TemplateName) : null;
+            if (_boundRotas.Add(pRota))
+            {
+                pRota.OnViolatingRequest += (_employee, _requests) => MessageBox.Show(Properties.Resources.MESSAGEBOX_WARNING_ViolatingTimeOffRequest_MESSAGE,
+                    Properties.Resources.MESSAGEBOX_WARNING_ViolatingTimeOffRequest_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                pRota.OnShuttingDayWithShifts += _days => MessageBox.Show(Properties.Resources.MESSAGEBOX_QUESTION_ClosingStoreDeletesShifts_MESSAGE,
+                    Properties.Resources.MESSAGEBOX_QUESTION_ClosingStoreDeletesShifts_CAPTION, MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK;
+                pRota.OnLeavingModifiedEntity += () => MessageBox.Show(Properties.Resources.MESSAGEBOX_LeavingRotaMessage, Properties.Resources.MESSAGEBOX_LeavingRotaCaption,
+                    MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
+                pRota.OnDataChanged += (_tags, _days) => pRota.RecomputeTotalHoursField();
+                svWeek.Bind(pRota, false);
+            }
+            else
+                svWeek.refillRota = pRota;
+            svWeek.ReadOnly = !Program.Logged.CanEditRota(pRota.Monday);
+            mnuDayStatus.Enabled = !svWeek.ReadOnly;
+            lblWeek.Text = pRota.ToString() + " (" + Properties.Resources.CALENDARColumn_Week + " " + pRota.WhichWeek + ")";
+            svWeek.Display();
+            svWeek.AutoResizeRows(DataGridViewAutoSizeRowsMode.AllCells);
+            svWeek.AutoResizeColumnHeadersHeight();
+            dgvCalendar.Invalidate();
+            tabMain.SelectedTab = tabWeek;
+            return true;
+        }
+
+        private void svWeek_OnRefreshTotalHours(SumOfHours? pTotalHours, SumOfHours? pTotalContractHours)
+        {
+            SumOfHours total = pTotalHours ?? new SumOfHours();
+            lblTotalHours.Text = Properties.Resources.LABEL_TotalHours + ": " + total.OnProductivity;
+            lblOffProdHours.Text = Properties.Resources.LABEL_OffProdHours + ": " + total.OffProductivity;
+            lblContractHours.Text = pTotalContractHours == null ? string.Empty
+                : Properties.Resources.LABEL_TotalContractHours + ": " + pTotalContractHours.Value.GetTotal;
+        }
+
+        /// <summary>
+        /// Marks the shifts of the open week that differ from its template, day by day.
+        /// </summary>
+        private void svWeek_OnMustRecalculateDiscrepancies(RowTag[] pTags, Weekday[] pDays)
+        {
+            if (!Program.ShowDiscrepancies || _openRotaTemplate == null || svWeek.refillRota != _openRota) return;
+            foreach (Weekday day in pDays)
+            {
+                List<Shift> rotaShifts = _openRota.GetAllShiftsForColumn(day.ToInt1());
+                List<Shift> templateShifts = _openRotaTemplate.GetAllShiftsForColumn(day.ToInt1());
+                DiscrepancyHunter.MarkAllAsNotOdd(rotaShifts.Concat(templateShifts).ToList());
+                DiscrepancyHunter.MarkOddAsOdd(rotaShifts, templateShifts);
+                foreach (Cell[] row in _openRota.GetAllRows)
+                    if (row[day.ToInt1()].HasAnyShifts) row[day.ToInt1()].Update(true, false);
+            }
+        }
+
+        private void mnuDayStatus_Click(object sender, EventArgs e)
+        {
+            Program.specialStatusForm = new SetDayStatus(_openRota);
+            if (Program.specialStatusForm.ShowDialog(this) == DialogResult.OK)
+                _openRota.SetSpecialStatus(Program.specialStatusForm.Status, Program.specialStatusForm.Days);
+            Program.specialStatusForm.Dispose();
         }
         #endregion
 

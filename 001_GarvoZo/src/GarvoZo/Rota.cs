@@ -103,6 +103,25 @@ namespace GarvoZo
             OnHolidaysRETURNING.Clear();
         }
 
+        /// <summary>
+        /// Sorts the employees away this week by when: away all week, returning during it (away on
+        /// Monday), leaving during it (away on Sunday), or away only on days in between.
+        /// </summary>
+        internal void FillHolidayLists()
+        {
+            ClearHolidayLists();
+            foreach (long id in SQLiteAccess.GetEmployeeIDs(-1))
+            {
+                bool[] away = SQLiteAccess.GetHolidaysForWeek(id, Monday, true).Key;
+                if (!away[7]) continue;
+                if (away.Take(7).All(_day => _day)) OnHolidaysALLWEEK.Add(id);
+                else if (away[0]) OnHolidaysRETURNING.Add(id);
+                else if (away[6]) OnHolidaysLEAVING.Add(id);
+                else OnHolidaysPARTLY.Add(id);
+            }
+            RecomputeWhoOnHolidaysField();
+        }
+
         internal void RemoveFromHolidayLists(long pWhom)
         {
             // Remove takes out only the first occurrence of the ID in each list.

@@ -1050,7 +1050,7 @@ namespace GarvoZo
             if (!tag.Match(Mode)) return null;
             DataGridViewRow row = SpawnNewRow(tag);
             Rows.Add(row);
-            return Rows[Rows.GetLastRow(DataGridViewElementStates.None)];
+            return Rows[Rows.Count - 1];
         }
 
         public void UpdateCells(DataGridViewRow row)
