@@ -158,13 +158,44 @@ namespace GarvoZo
             return weeks;
         }
 
+        internal void AddTemplate(Template pTemplate)
+        {
+            _templates.Add(pTemplate.Name, pTemplate);
+            Watch(pTemplate);
+            Modified = true;
+        }
+
+        internal void RemoveTemplate(string pName)
+        {
+            _templates.Remove(pName);
+            Modified = true;
+        }
+
+        /// <summary>
+        /// Asks what to do with an imported template whose name is taken: the name to store it
+        /// under (its own name modifies the existing template), or null to leave it out.
+        /// </summary>
+        internal delegate string TemplateNameTakenEventHandler(Template pImported);
+        internal static TemplateNameTakenEventHandler OnTemplateNameTaken;
+
         public Template GetTemplateCopy(string pName)
         {
             return _templates[pName].DeepCopy();
         }
 
         /// <summary>
-        /// Copies templates from another rota file; throws when that file cannot be read.
+        /// The name with the first number that makes it free.
+        /// </summary>
+        internal string FreeTemplateName(string pName)
+        {
+            byte number = 1;
+            while (_templates.ContainsKey(Template.SuggestAlternativeName(pName, number))) number++;
+            return Template.SuggestAlternativeName(pName, number);
+        }
+
+        /// <summary>
+        /// Copies templates from another rota file; throws when that file cannot be read. A taken
+        /// name is settled by OnTemplateNameTaken, or without it by a free name.
         /// </summary>
         public void ImportTemplates(string pFileName, CopyThose pWhich)
         {
@@ -176,15 +207,25 @@ namespace GarvoZo
                 if (_templates.ContainsKey(name))
                 {
                     if (pWhich == CopyThose.OnlyNew) continue;
-                    byte number = 1;
-                    while (_templates.ContainsKey(Template.SuggestAlternativeName(template.Name, number))) number++;
-                    name = Template.SuggestAlternativeName(template.Name, number);
+                    name = OnTemplateNameTaken != null ? OnTemplateNameTaken(template) : FreeTemplateName(name);
+                    if (name == null) continue;
                 }
-                template.Name = name;
-                template.SetParent(template);
-                template.ResetTracker();
-                Watch(template);
-                _templates.Add(name, template);
+                Template target;
+                if (_templates.TryGetValue(name, out target))
+                {
+                    Array.Copy(template.WorkingHours, target.WorkingHours, target.WorkingHours.Length);
+                    target.Cells = template.Cells;
+                }
+                else
+                {
+                    target = template;
+                    target.Name = name;
+                    _templates.Add(name, target);
+                    Watch(target);
+                }
+                target.SetParent(target);
+                target.ResetTracker();
+                target.Modified = true;
                 Modified = true;
             }
         }

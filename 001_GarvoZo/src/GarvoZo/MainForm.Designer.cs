@@ -68,6 +68,24 @@ namespace GarvoZo
             this.lblContractHours = new System.Windows.Forms.Label();
             this.lblOffProdHours = new System.Windows.Forms.Label();
             this.lblCellStatus = new System.Windows.Forms.Label();
+            this.tabTemplates = new System.Windows.Forms.TabPage();
+            this.pnlTemplateTools = new System.Windows.Forms.FlowLayoutPanel();
+            this.lblTemplate = new System.Windows.Forms.Label();
+            this.cbxTemplates = new System.Windows.Forms.ComboBox();
+            this.btnNewTemplate = new System.Windows.Forms.Button();
+            this.btnDeleteTemplate = new System.Windows.Forms.Button();
+            this.btnImportTemplates = new System.Windows.Forms.Button();
+            this.lblTemplateHours = new System.Windows.Forms.Label();
+            this.dgvOpeningHrs = new GarvoZo.DataGridViewOpeningHrs();
+            this.svTemplate = new GarvoZo.SheetView();
+            this.svTemplateColumn0 = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.svTemplateColumn1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.svTemplateColumn2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.svTemplateColumn3 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.svTemplateColumn4 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.svTemplateColumn5 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.svTemplateColumn6 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.svTemplateColumn7 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.tabStaff = new System.Windows.Forms.TabPage();
             this.dgvStaff = new System.Windows.Forms.DataGridView();
             this.pnlStaffTools = new System.Windows.Forms.FlowLayoutPanel();
@@ -83,6 +101,10 @@ namespace GarvoZo
             this.mnuMain.SuspendLayout();
             this.staMain.SuspendLayout();
             this.tabMain.SuspendLayout();
+            this.tabTemplates.SuspendLayout();
+            this.pnlTemplateTools.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvOpeningHrs)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.svTemplate)).BeginInit();
             this.tabStaff.SuspendLayout();
             this.tabCalendar.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgvCalendar)).BeginInit();
@@ -190,6 +212,7 @@ namespace GarvoZo
             // 
             this.tabMain.Controls.Add(this.tabCalendar);
             this.tabMain.Controls.Add(this.tabWeek);
+            this.tabMain.Controls.Add(this.tabTemplates);
             this.tabMain.Controls.Add(this.tabStaff);
             this.tabMain.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabMain.Name = "tabMain";
@@ -399,6 +422,156 @@ namespace GarvoZo
             this.lblCellStatus.Name = "lblCellStatus";
             this.lblCellStatus.Size = new System.Drawing.Size(1000, 20);
             // 
+            // tabTemplates
+            // 
+            this.tabTemplates.Controls.Add(this.svTemplate);
+            this.tabTemplates.Controls.Add(this.dgvOpeningHrs);
+            this.tabTemplates.Controls.Add(this.pnlTemplateTools);
+            this.tabTemplates.Name = "tabTemplates";
+            this.tabTemplates.Text = "Templates";
+            this.tabTemplates.UseVisualStyleBackColor = true;
+            // 
+            // pnlTemplateTools
+            // 
+            this.pnlTemplateTools.AutoSize = true;
+            this.pnlTemplateTools.Controls.Add(this.lblTemplate);
+            this.pnlTemplateTools.Controls.Add(this.cbxTemplates);
+            this.pnlTemplateTools.Controls.Add(this.btnNewTemplate);
+            this.pnlTemplateTools.Controls.Add(this.btnDeleteTemplate);
+            this.pnlTemplateTools.Controls.Add(this.btnImportTemplates);
+            this.pnlTemplateTools.Controls.Add(this.lblTemplateHours);
+            this.pnlTemplateTools.Dock = System.Windows.Forms.DockStyle.Top;
+            this.pnlTemplateTools.Name = "pnlTemplateTools";
+            this.pnlTemplateTools.TabIndex = 0;
+            // 
+            // lblTemplate
+            // 
+            this.lblTemplate.AutoSize = true;
+            this.lblTemplate.Margin = new System.Windows.Forms.Padding(3, 8, 3, 0);
+            this.lblTemplate.Name = "lblTemplate";
+            this.lblTemplate.Text = "Template:";
+            // 
+            // cbxTemplates
+            // 
+            this.cbxTemplates.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cbxTemplates.Margin = new System.Windows.Forms.Padding(3, 4, 12, 3);
+            this.cbxTemplates.Name = "cbxTemplates";
+            this.cbxTemplates.Size = new System.Drawing.Size(180, 21);
+            this.cbxTemplates.SelectedIndexChanged += new System.EventHandler(this.cbxTemplates_SelectedIndexChanged);
+            // 
+            // btnNewTemplate
+            // 
+            this.btnNewTemplate.AutoSize = true;
+            this.btnNewTemplate.Name = "btnNewTemplate";
+            this.btnNewTemplate.Text = "New...";
+            this.btnNewTemplate.Click += new System.EventHandler(this.btnNewTemplate_Click);
+            // 
+            // btnDeleteTemplate
+            // 
+            this.btnDeleteTemplate.AutoSize = true;
+            this.btnDeleteTemplate.Name = "btnDeleteTemplate";
+            this.btnDeleteTemplate.Text = "Delete";
+            this.btnDeleteTemplate.Click += new System.EventHandler(this.btnDeleteTemplate_Click);
+            // 
+            // btnImportTemplates
+            // 
+            this.btnImportTemplates.AutoSize = true;
+            this.btnImportTemplates.Name = "btnImportTemplates";
+            this.btnImportTemplates.Text = "Import...";
+            this.btnImportTemplates.Click += new System.EventHandler(this.btnImportTemplates_Click);
+            // 
+            // lblTemplateHours
+            // 
+            this.lblTemplateHours.AutoSize = true;
+            this.lblTemplateHours.Margin = new System.Windows.Forms.Padding(24, 8, 3, 0);
+            this.lblTemplateHours.Name = "lblTemplateHours";
+            // 
+            // dgvOpeningHrs
+            // 
+            this.dgvOpeningHrs.AllowUserToAddRows = false;
+            this.dgvOpeningHrs.AllowUserToDeleteRows = false;
+            this.dgvOpeningHrs.AllowUserToResizeRows = false;
+            this.dgvOpeningHrs.AutoGenerateColumns = false;
+            this.dgvOpeningHrs.ColumnHeadersVisible = false;
+            this.dgvOpeningHrs.Dock = System.Windows.Forms.DockStyle.Top;
+            this.dgvOpeningHrs.Name = "dgvOpeningHrs";
+            this.dgvOpeningHrs.ReadOnly = true;
+            this.dgvOpeningHrs.RowHeadersVisible = false;
+            this.dgvOpeningHrs.Size = new System.Drawing.Size(1000, 26);
+            this.dgvOpeningHrs.TabIndex = 1;
+            this.dgvOpeningHrs.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dgvOpeningHrs_DataBindingComplete);
+            // 
+            // svTemplate
+            // 
+            this.svTemplate.AllowDrop = true;
+            this.svTemplate.AllowUserToAddRows = false;
+            this.svTemplate.AllowUserToDeleteRows = false;
+            this.svTemplate.AllowUserToResizeRows = false;
+            this.svTemplate.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.svTemplate.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.svTemplateColumn0,
+            this.svTemplateColumn1,
+            this.svTemplateColumn2,
+            this.svTemplateColumn3,
+            this.svTemplateColumn4,
+            this.svTemplateColumn5,
+            this.svTemplateColumn6,
+            this.svTemplateColumn7});
+            this.svTemplate.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.svTemplate.MultiSelect = false;
+            this.svTemplate.Name = "svTemplate";
+            this.svTemplate.RowHeadersVisible = false;
+            this.svTemplate.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.CellSelect;
+            this.svTemplate.TabIndex = 2;
+            // 
+            // svTemplateColumn0
+            // 
+            this.svTemplateColumn0.Name = "svTemplateColumn0";
+            this.svTemplateColumn0.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.svTemplateColumn0.Width = 160;
+            // 
+            // svTemplateColumn1
+            // 
+            this.svTemplateColumn1.Name = "svTemplateColumn1";
+            this.svTemplateColumn1.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.svTemplateColumn1.Width = 120;
+            // 
+            // svTemplateColumn2
+            // 
+            this.svTemplateColumn2.Name = "svTemplateColumn2";
+            this.svTemplateColumn2.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.svTemplateColumn2.Width = 120;
+            // 
+            // svTemplateColumn3
+            // 
+            this.svTemplateColumn3.Name = "svTemplateColumn3";
+            this.svTemplateColumn3.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.svTemplateColumn3.Width = 120;
+            // 
+            // svTemplateColumn4
+            // 
+            this.svTemplateColumn4.Name = "svTemplateColumn4";
+            this.svTemplateColumn4.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.svTemplateColumn4.Width = 120;
+            // 
+            // svTemplateColumn5
+            // 
+            this.svTemplateColumn5.Name = "svTemplateColumn5";
+            this.svTemplateColumn5.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.svTemplateColumn5.Width = 120;
+            // 
+            // svTemplateColumn6
+            // 
+            this.svTemplateColumn6.Name = "svTemplateColumn6";
+            this.svTemplateColumn6.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.svTemplateColumn6.Width = 120;
+            // 
+            // svTemplateColumn7
+            // 
+            this.svTemplateColumn7.Name = "svTemplateColumn7";
+            this.svTemplateColumn7.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.svTemplateColumn7.Width = 120;
+            // 
             // tabStaff
             // 
             this.tabStaff.Controls.Add(this.dgvStaff);
@@ -528,6 +701,12 @@ namespace GarvoZo
             ((System.ComponentModel.ISupportInitialize)(this.svWeek)).EndInit();
             this.tabWeek.ResumeLayout(false);
             this.tabWeek.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.svTemplate)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvOpeningHrs)).EndInit();
+            this.pnlTemplateTools.ResumeLayout(false);
+            this.pnlTemplateTools.PerformLayout();
+            this.tabTemplates.ResumeLayout(false);
+            this.tabTemplates.PerformLayout();
             this.tabStaff.ResumeLayout(false);
             this.tabStaff.PerformLayout();
             this.tabMain.ResumeLayout(false);
@@ -578,6 +757,24 @@ namespace GarvoZo
         internal System.Windows.Forms.Label lblContractHours;
         internal System.Windows.Forms.Label lblOffProdHours;
         internal System.Windows.Forms.Label lblCellStatus;
+        internal System.Windows.Forms.TabPage tabTemplates;
+        private System.Windows.Forms.FlowLayoutPanel pnlTemplateTools;
+        private System.Windows.Forms.Label lblTemplate;
+        internal System.Windows.Forms.ComboBox cbxTemplates;
+        internal System.Windows.Forms.Button btnNewTemplate;
+        internal System.Windows.Forms.Button btnDeleteTemplate;
+        internal System.Windows.Forms.Button btnImportTemplates;
+        private System.Windows.Forms.Label lblTemplateHours;
+        internal GarvoZo.DataGridViewOpeningHrs dgvOpeningHrs;
+        internal GarvoZo.SheetView svTemplate;
+        private System.Windows.Forms.DataGridViewComboBoxColumn svTemplateColumn0;
+        private System.Windows.Forms.DataGridViewTextBoxColumn svTemplateColumn1;
+        private System.Windows.Forms.DataGridViewTextBoxColumn svTemplateColumn2;
+        private System.Windows.Forms.DataGridViewTextBoxColumn svTemplateColumn3;
+        private System.Windows.Forms.DataGridViewTextBoxColumn svTemplateColumn4;
+        private System.Windows.Forms.DataGridViewTextBoxColumn svTemplateColumn5;
+        private System.Windows.Forms.DataGridViewTextBoxColumn svTemplateColumn6;
+        private System.Windows.Forms.DataGridViewTextBoxColumn svTemplateColumn7;
         internal System.Windows.Forms.TabPage tabStaff;
         internal System.Windows.Forms.DataGridView dgvStaff;
         private System.Windows.Forms.FlowLayoutPanel pnlStaffTools;

@@ -38,6 +38,12 @@ namespace GarvoZo
             svWeek.OnMustRecalculateDiscrepancies += svWeek_OnMustRecalculateDiscrepancies;
             svWeek.CellMouseDown += PopupMenuEntry.ShowContextMenu;
             svWeek.CellMouseUp += ShowCellContextMenu;
+            svTemplate.Columns[0].HeaderText = Properties.Resources.DATAGRID_Header_Employee;
+            svTemplate.OnRefreshTotalHours += (_total, _contract) => lblTemplateHours.Text = Properties.Resources.LABEL_TotalHours + ": " + (_total ?? new SumOfHours()).GetTotal;
+            svTemplate.OnMustRecalculateDiscrepancies += svTemplate_OnMustRecalculateDiscrepancies;
+            svTemplate.CellMouseDown += PopupMenuEntry.ShowContextMenu;
+            svTemplate.CellMouseUp += ShowCellContextMenu;
+            DataFile.OnTemplateNameTaken = TemplateNameTaken;
         }
 
         /// <summary>
@@ -78,6 +84,7 @@ namespace GarvoZo
             if (!Visible || SQLiteAccess.FileName == null) return;
             if (tabMain.SelectedTab == tabStaff && Program.Logged.CanViewStaff) RefreshStaff();
             if (tabMain.SelectedTab == tabCalendar && Program.CurrentFile != null) RefreshCalendar();
+            if (tabMain.SelectedTab == tabTemplates && Program.CurrentFile != null) RefreshTemplates(null);
         }
 
         protected override void OnShown(EventArgs e)
@@ -454,6 +461,157 @@ namespace GarvoZo
                     if (row[day.ToInt1()].HasAnyShifts) row[day.ToInt1()].Update(true, false);
             }
         }
+
+        #region Templates
+        internal Template _shownTemplate;
+        private readonly HashSet<Template> _boundTemplates = new HashSet<Template>();
+
+        /// <summary>
+        /// Lists the file's templates and shows the one given, or the one shown, or the default.
+        /// </summary>
+        internal void RefreshTemplates(string pSelect)
+        {
+            string select = pSelect ?? (_shownTemplate != null ? _shownTemplate.Name : Template.DefaultName);
+            cbxTemplates.Items.Clear();
+            cbxTemplates.Items.AddRange(Program.CurrentFile._templates.Keys.OrderBy(_name => _name).ToArray());
+            cbxTemplates.SelectedItem = Program.CurrentFile._templates.ContainsKey(select) ? select : Template.DefaultName;
+            btnNewTemplate.Enabled = btnDeleteTemplate.Enabled = btnImportTemplates.Enabled = Program.Logged.CanEditTemplates;
+        }
+
+        private void cbxTemplates_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (cbxTemplates.SelectedItem != null)
+                ShowTemplate(Program.CurrentFile._templates[(string)cbxTemplates.SelectedItem]);
+        }
+
+        /// <summary>
+        /// Shows the template's opening hours over its rows, editable when the logged user may
+        /// edit templates.
+        /// </summary>
+        internal void ShowTemplate(Template pTemplate)
+        {
+            _shownTemplate = pTemplate;
+            if (_boundTemplates.Add(pTemplate))
+            {
+                pTemplate.OnWorkingHoursUpdated += (_hours, _days) => TemplateHoursUpdated(pTemplate, _days);
+                svTemplate.Bind(pTemplate, true);
+            }
+            else
+                svTemplate.refill_template = pTemplate;
+            pTemplate.ActivateCellStyles();
+            svTemplate.ReadOnly = !Program.Logged.CanEditTemplates;
+            dgvOpeningHrs.Bind(_openRota, pTemplate, svTemplate);
+            svTemplate.Display();
+            svTemplate.AutoResizeColumnHeadersHeight();
+        }
+
+        /// <summary>
+        /// The template's grid, and the open week when it is on that template, follow new
+        /// opening hours.
+        /// </summary>
+        private void TemplateHoursUpdated(Template pTemplate, Weekday[] pDays)
+        {
+            if (svTemplate.refill_template == pTemplate) svTemplate.TotalRefresh(pDays);
+            if (_openRota == null || _openRota.TemplateName != pTemplate.Name) return;
+            foreach (Weekday day in pDays) _openRota.RefreshColumn(day);
+            svWeek.TotalRefresh(pDays);
+        }
+
+        /// <summary>
+        /// A changed template is compared again with the open week on it.
+        /// </summary>
+        private void svTemplate_OnMustRecalculateDiscrepancies(RowTag[] pTags, Weekday[] pDays)
+        {
+            if (_openRota == null || _shownTemplate == null || _openRota.TemplateName != _shownTemplate.Name) return;
+            _openRotaTemplate = Program.CurrentFile.GetTemplateCopy(_shownTemplate.Name);
+            svWeek_OnMustRecalculateDiscrepancies(pTags, pDays);
+        }
+
+        /// <summary>
+        /// The opening hours line up with the days of the template's grid.
+        /// </summary>
+        private void dgvOpeningHrs_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
+            for (int column = 0; column < dgvOpeningHrs.Columns.Count && column < svTemplate.Columns.Count; column++)
+                dgvOpeningHrs.Columns[column].Width = svTemplate.Columns[column].Width;
+        }
+
+        internal Template NewTemplate(string pName, string pBase)
+        {
+            Template template = Program.CurrentFile.GetTemplateCopy(pBase);
+            template.Name = pName;
+            Program.CurrentFile.AddTemplate(template);
+            RefreshTemplates(pName);
+            return template;
+        }
+
+        private void btnNewTemplate_Click(object sender, EventArgs e)
+        {
+            Program.inputTemplateNameForm = new formInputTemplateName(string.Empty, "New template", "The title of the new template:");
+            if (Program.inputTemplateNameForm.ShowDialog(this) == DialogResult.OK)
+            {
+                Program.frmChooseBaseTemplate = new ChooseTemplate(Properties.Resources.FORM_CHOOSETEMPLATE_GroupBoxCaption_CreateTemplate);
+                if (Program.frmChooseBaseTemplate.ShowDialog(this) == DialogResult.OK && Program.frmChooseBaseTemplate.Choice != null)
+                    NewTemplate(Program.inputTemplateNameForm.Choice, Program.frmChooseBaseTemplate.Choice);
+                Program.frmChooseBaseTemplate.Dispose();
+            }
+            Program.inputTemplateNameForm.Dispose();
+        }
+
+        private void btnDeleteTemplate_Click(object sender, EventArgs e)
+        {
+            if (_shownTemplate == null) return;
+            if (_shownTemplate.Name == Template.DefaultName)
+            {
+                MessageBox.Show(Properties.Resources.MESSAGEBOX_ERROR_DefaultTemplateUndeletable_MESSAGE, Properties.Resources.MESSAGEBOX_ERROR_DefaultTemplateUndeletable_CAPTION,
+                    MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            if (MessageBox.Show(string.Format(Properties.Resources.MESSAGEBOX_QUESTION_DeleteTemplate_MESSAGE, _shownTemplate.Name), Properties.Resources.MESSAGEBOX_QUESTION_DeleteTemplate_CAPTION,
+                    MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+                return;
+            Program.CurrentFile.RemoveTemplate(_shownTemplate.Name);
+            RefreshTemplates(Template.DefaultName);
+        }
+
+        private void btnImportTemplates_Click(object sender, EventArgs e)
+        {
+            Program.formImportTemplates = new ImportTemplates();
+            if (Program.formImportTemplates.ShowDialog(this) == DialogResult.OK)
+            {
+                try
+                {
+                    Program.CurrentFile.ImportTemplates(Program.formImportTemplates.FileName, Program.formImportTemplates.Which);
+                }
+                catch (Exception)
+                {
+                    MessageBox.Show(Properties.Resources.MESSAGEBOX_ERROR_InvalidFileFormat_MESSAGE, Properties.Resources.MESSAGEBOX_ERROR_InvalidFileFormat_CAPTION,
+                        MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+                RefreshTemplates(null);
+            }
+            Program.formImportTemplates.Dispose();
+        }
+
+        /// <summary>
+        /// For an imported template whose name is taken: modify the existing one with it, rename
+        /// it, or leave it out.
+        /// </summary>
+        private string TemplateNameTaken(Template pImported)
+        {
+            Program.reactToTemplateModificationForm = new TemplateModificationReaction(pImported.Name);
+            DialogResult answer = Program.reactToTemplateModificationForm.ShowDialog(this);
+            TemplateDecision decision = Program.reactToTemplateModificationForm.Decision;
+            Program.reactToTemplateModificationForm.Dispose();
+            if (answer != DialogResult.OK) return null;
+            if (decision == TemplateDecision.ModifyExisting) return pImported.Name;
+            Program.inputTemplateNameForm = new formInputTemplateName(Program.CurrentFile.FreeTemplateName(pImported.Name),
+                Properties.Resources.FORM_SelectTemplates_Title, string.Format(Properties.Resources.FORM_SelectTemplates_Caption, pImported.Name));
+            string name = Program.inputTemplateNameForm.ShowDialog(this) == DialogResult.OK ? Program.inputTemplateNameForm.Choice : null;
+            Program.inputTemplateNameForm.Dispose();
+            return name;
+        }
+        #endregion
 
         private void mnuDayStatus_Click(object sender, EventArgs e)
         {
