@@ -5,54 +5,79 @@ using System.Windows.Forms;
 using GarvoZo;
 using Xunit;
 
-public class WeekTests
+/// <summary>
+/// Two employees, a new rota file with the default template, the main form shown and a new
+/// week opened from the calendar's ADD.
+/// </summary>
+public class OpenWeek
 {
-    readonly DateTime Monday = DateTime.Today.MondayOfThatWeek().AddDays(7);
-    long Ann, Bob;
-    string RotaFile;
+    public readonly DateTime Monday = DateTime.Today.MondayOfThatWeek().AddDays(7);
+    public readonly long Ann, Bob;
+    public readonly string RotaFile;
+    public readonly MainForm Main;
 
-    /// <summary>
-    /// Two employees, a new rota file with the default template, the main form shown and a new
-    /// week opened from the calendar's ADD.
-    /// </summary>
-    MainForm Open(TestDatabase pDb)
+    public OpenWeek(TestDatabase pDb)
     {
         Ann = pDb.AddEmployee("Ann", "Smith", Position.StoreManager, 40, Monday.AddDays(-30));
         Bob = pDb.AddEmployee("Bob", "Jones", Position.StoreAssistant, 20, Monday.AddDays(-30));
         RotaFile = Path.Combine(pDb.Folder, "rotas.data");
         Program.CreateDatabase(RotaFile, Monday, string.Empty, DataFile.CopyThose.All);
         Assert.Null(Program.ReadDatabase(RotaFile));
-        var main = new MainForm();
-        main.Show();
-        main.RefreshCalendar();
-        Rota empty = main.Calendar.Single(_rota => _rota.Monday == Monday);
+        Main = new MainForm();
+        Program.frmMain = Main;
+        Main.Show();
+        Main.RefreshCalendar();
+        Rota empty = Main.Calendar.Single(_rota => _rota.Monday == Monday);
         Assert.Equal(RotaAction.Create, empty.ProperAction);
-        main.CreateWeek(Monday, Template.DefaultName);
-        return main;
+        Main.CreateWeek(Monday, Template.DefaultName);
     }
 
-    static void Type(SheetView pGrid, int pColumn, int pRow, string pText)
+    public Rota Week { get { return Main._openRota; } }
+
+    /// <summary>
+    /// Types into a cell as a user would; a cell that may not be edited takes nothing.
+    /// </summary>
+    public void Type(int pColumn, long pEmployee, string pText)
     {
-        pGrid.CurrentCell = pGrid[pColumn, pRow];
-        pGrid.BeginEdit(true);
-        pGrid.EditingControl.Text = pText;
-        pGrid.EndEdit();
+        Main.svWeek.CurrentCell = Main.svWeek[pColumn, Row(pEmployee)];
+        if (!Main.svWeek.BeginEdit(true) || Main.svWeek.EditingControl == null) return;
+        Main.svWeek.EditingControl.Text = pText;
+        Main.svWeek.EndEdit();
     }
 
-    int Row(MainForm pMain, long pEmployee) { return pMain.svWeek.GetRowByEmployeeID(pEmployee).Index; }
+    public int Row(long pEmployee) { return Main.svWeek.GetRowByEmployeeID(pEmployee).Index; }
 
+    /// <summary>
+    /// The texts of the right-click menu of a cell.
+    /// </summary>
+    public ToolStripItem[] Menu(int pColumn, long pEmployee)
+    {
+        PopupMenuEntry.ShowContextMenu(Main.svWeek, new DataGridViewCellMouseEventArgs(pColumn, Row(pEmployee), 5, 5, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0)));
+        return Main.svWeek[pColumn, Row(pEmployee)].ContextMenuStrip.Items.Cast<ToolStripItem>().ToArray();
+    }
+
+    public void Choose(int pColumn, long pEmployee, string pEntry)
+    {
+        Menu(pColumn, pEmployee).Single(_item => _item.Text == pEntry).PerformClick();
+    }
+}
+
+public class WeekTests
+{
     [Fact]
     public void AWeekIsCreatedEditedSavedAndOpenedAgain()
     {
         using (var db = new TestDatabase())
-        using (var main = Open(db))
         {
-            Rota week = main._openRota;
-            Assert.Equal(RotaAction.Edit, main.Calendar.Single(_rota => _rota.Monday == Monday).ProperAction);
+            var open = new OpenWeek(db);
+            MainForm main = open.Main;
+            long Ann = open.Ann, Bob = open.Bob;
+            Rota week = open.Week;
+            Assert.Equal(RotaAction.Edit, main.Calendar.Single(_rota => _rota.Monday == open.Monday).ProperAction);
 
-            Type(main.svWeek, 1, Row(main, Ann), "9-17");
-            Type(main.svWeek, 2, Row(main, Ann), "op-14");
-            Type(main.svWeek, 3, Row(main, Bob), "12-cl");
+            open.Type(1, Ann, "9-17");
+            open.Type(2, Ann, "op-14");
+            open.Type(3, Bob, "12-cl");
             Shift monday = week.GetShiftsForEmployeeOn(Ann, Weekday.Monday).first;
             Assert.Equal(new byte[] { 36, 68 }, new[] { monday.Start.Time, monday.Finish.Time });
             Assert.True(week.GetShiftsForEmployeeOn(Ann, Weekday.Tuesday).first.opening);
@@ -61,21 +86,22 @@ public class WeekTests
             Assert.Equal(8 + 6 + 8.5, total);
             Assert.Equal(GarvoZo.Properties.Resources.LABEL_TotalHours + ": " + total, main.lblTotalHours.Text);
 
-            main.svWeek.DoTheDrop(1, Row(main, Ann), 1, Row(main, Bob), SheetView.DragAction.move);
+            main.svWeek.DoTheDrop(1, open.Row(Ann), 1, open.Row(Bob), SheetView.DragAction.move);
             Assert.Empty(week.GetShiftsForEmployeeOn(Ann, Weekday.Monday).ToArray());
             Assert.Equal(36, week.GetShiftsForEmployeeOn(Bob, Weekday.Monday).first.Start.Time);
 
             Modal.Answer(_form => { ((EditNotes)_form).txtNotes.Text = "Brings the keys"; ((EditNotes)_form).btnOK.PerformClick(); });
-            main.svWeek.AddNotes(1, Row(main, Bob));
+            main.svWeek.AddNotes(1, open.Row(Bob));
             Assert.Equal("Brings the keys", week[Weekday.Monday, Bob].Notes);
 
             main.SaveFile();
-            Assert.Null(Program.ReadDatabase(RotaFile));
-            Rota again = Program.CurrentFile._rotas[Monday];
+            Assert.Null(Program.ReadDatabase(open.RotaFile));
+            Rota again = Program.CurrentFile._rotas[open.Monday];
             Assert.Equal("Brings the keys", again[Weekday.Monday, Bob].Notes);
             Assert.Equal(36, again.GetShiftsForEmployee(Bob).Single(_shift => _shift.Day == Weekday.Monday).Start.Time);
             Assert.True(main.OpenWeek(again));
             Assert.Equal(total, again.TotalHours()[7].GetTotal);
+            main.Dispose();
         }
     }
 
@@ -83,14 +109,15 @@ public class WeekTests
     public void ABadEntryIsRefusedWithItsMessage()
     {
         using (var db = new TestDatabase())
-        using (var main = Open(db))
         {
+            var open = new OpenWeek(db);
             string shown = null;
             Modal.Click("OK", _texts => shown = _texts);
-            Type(main.svWeek, 1, Row(main, Ann), "17-9");
-            main.svWeek.CancelEdit();
+            open.Type(1, open.Ann, "17-9");
+            open.Main.svWeek.CancelEdit();
             Assert.Contains(GarvoZo.Properties.Resources.MESSAGEBOX_ERROR_Validation_NoTimeTravellers_MESSAGE, shown);
-            Assert.Empty(main._openRota.GetShiftsForEmployee(Ann));
+            Assert.Empty(open.Week.GetShiftsForEmployee(open.Ann));
+            open.Main.Dispose();
         }
     }
 
@@ -98,22 +125,18 @@ public class WeekTests
     public void TheRightClickMenuOffersWhatTheCellQualifiesFor()
     {
         using (var db = new TestDatabase())
-        using (var main = Open(db))
         {
-            Type(main.svWeek, 1, Row(main, Ann), "9-17");
-            Func<int, int, string[]> menu = (_column, _row) =>
-            {
-                PopupMenuEntry.ShowContextMenu(main.svWeek, new DataGridViewCellMouseEventArgs(_column, _row, 5, 5, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0)));
-                return main.svWeek[_column, _row].ContextMenuStrip.Items.Cast<ToolStripItem>().Select(_item => _item.Text).ToArray();
-            };
-            string[] onShift = menu(1, Row(main, Ann));
+            var open = new OpenWeek(db);
+            open.Type(1, open.Ann, "9-17");
+            string[] onShift = open.Menu(1, open.Ann).Select(_item => _item.Text).ToArray();
             Assert.Contains(GarvoZo.Properties.Resources.POPUP_Delete_Shift, onShift);
             Assert.Contains("Assign this shift to:", onShift);
             Assert.DoesNotContain(GarvoZo.Properties.Resources.POPUP_Unsick, onShift);
-            string[] onBlank = menu(4, Row(main, Bob));
+            string[] onBlank = open.Menu(4, open.Bob).Select(_item => _item.Text).ToArray();
             Assert.DoesNotContain(GarvoZo.Properties.Resources.POPUP_Delete_Shift, onBlank);
             Assert.Contains(GarvoZo.Properties.Resources.POPUP_AddNotes, onBlank);
             Assert.Contains(GarvoZo.Properties.Resources.POPUP_Sick, onBlank);
+            open.Main.Dispose();
         }
     }
 
@@ -121,9 +144,10 @@ public class WeekTests
     public void ShuttingADayRemovesItsShiftsAfterTheQuestion()
     {
         using (var db = new TestDatabase())
-        using (var main = Open(db))
         {
-            Type(main.svWeek, 1, Row(main, Ann), "9-17");
+            var open = new OpenWeek(db);
+            MainForm main = open.Main;
+            open.Type(1, open.Ann, "9-17");
             Modal.Answer(_form =>
             {
                 ((SetDayStatus)_form).Choose(SpecialDayStatus.Shut, Weekday.Monday);
@@ -131,8 +155,8 @@ public class WeekTests
                 _form.AcceptButton.PerformClick();
             });
             main.mnuDayStatus.PerformClick();
-            Assert.Equal(SpecialDayStatus.None, main._openRota.DayStatuses[0]);
-            Assert.Single(main._openRota.GetShiftsForEmployee(Ann));
+            Assert.Equal(SpecialDayStatus.None, open.Week.DayStatuses[0]);
+            Assert.Single(open.Week.GetShiftsForEmployee(open.Ann));
 
             Modal.Answer(_form =>
             {
@@ -141,9 +165,10 @@ public class WeekTests
                 _form.AcceptButton.PerformClick();
             });
             main.mnuDayStatus.PerformClick();
-            Assert.Equal(SpecialDayStatus.Shut, main._openRota.DayStatuses[0]);
-            Assert.Empty(main._openRota.GetShiftsForEmployee(Ann));
-            Assert.False(main._openRota[Weekday.Monday, Ann].IsEditable);
+            Assert.Equal(SpecialDayStatus.Shut, open.Week.DayStatuses[0]);
+            Assert.Empty(open.Week.GetShiftsForEmployee(open.Ann));
+            Assert.False(open.Week[Weekday.Monday, open.Ann].IsEditable);
+            main.Dispose();
         }
     }
 }

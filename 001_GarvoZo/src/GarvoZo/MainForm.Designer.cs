@@ -87,6 +87,26 @@ namespace GarvoZo
             this.svTemplateColumn6 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.svTemplateColumn7 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.tabStaff = new System.Windows.Forms.TabPage();
+            this.tabHolidays = new System.Windows.Forms.TabPage();
+            this.pnlHolidayTools = new System.Windows.Forms.FlowLayoutPanel();
+            this.lblGroupBy = new System.Windows.Forms.Label();
+            this.cbxGroupBy = new System.Windows.Forms.ComboBox();
+            this.btnNewHoliday = new System.Windows.Forms.Button();
+            this.btnAllHolidays = new System.Windows.Forms.Button();
+            this.dgvHolidayEmployees = new System.Windows.Forms.DataGridView();
+            this.tabHolidayLists = new System.Windows.Forms.TabControl();
+            this.tabApprovedHolidays = new System.Windows.Forms.TabPage();
+            this.lvwHolidays = new System.Windows.Forms.ListView();
+            this.tabPendingHolidays = new System.Windows.Forms.TabPage();
+            this.lvwPendingHolidays = new System.Windows.Forms.ListView();
+            this.tabRequests = new System.Windows.Forms.TabPage();
+            this.pnlRequestTools = new System.Windows.Forms.FlowLayoutPanel();
+            this.btnNewRequest = new System.Windows.Forms.Button();
+            this.tabRequestLists = new System.Windows.Forms.TabControl();
+            this.tabAppliedRequests = new System.Windows.Forms.TabPage();
+            this.dgvRequests = new System.Windows.Forms.DataGridView();
+            this.tabPendingRequests = new System.Windows.Forms.TabPage();
+            this.dgvPendingRequests = new System.Windows.Forms.DataGridView();
             this.dgvStaff = new System.Windows.Forms.DataGridView();
             this.pnlStaffTools = new System.Windows.Forms.FlowLayoutPanel();
             this.lblStatusFilter = new System.Windows.Forms.Label();
@@ -106,6 +126,19 @@ namespace GarvoZo
             ((System.ComponentModel.ISupportInitialize)(this.dgvOpeningHrs)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.svTemplate)).BeginInit();
             this.tabStaff.SuspendLayout();
+            this.tabHolidays.SuspendLayout();
+            this.pnlHolidayTools.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvHolidayEmployees)).BeginInit();
+            this.tabHolidayLists.SuspendLayout();
+            this.tabApprovedHolidays.SuspendLayout();
+            this.tabPendingHolidays.SuspendLayout();
+            this.tabRequests.SuspendLayout();
+            this.pnlRequestTools.SuspendLayout();
+            this.tabRequestLists.SuspendLayout();
+            this.tabAppliedRequests.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvRequests)).BeginInit();
+            this.tabPendingRequests.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvPendingRequests)).BeginInit();
             this.tabCalendar.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgvCalendar)).BeginInit();
             this.tabWeek.SuspendLayout();
@@ -214,6 +247,8 @@ namespace GarvoZo
             this.tabMain.Controls.Add(this.tabWeek);
             this.tabMain.Controls.Add(this.tabTemplates);
             this.tabMain.Controls.Add(this.tabStaff);
+            this.tabMain.Controls.Add(this.tabHolidays);
+            this.tabMain.Controls.Add(this.tabRequests);
             this.tabMain.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabMain.Name = "tabMain";
             this.tabMain.TabIndex = 2;
@@ -676,6 +711,175 @@ namespace GarvoZo
             this.btnVisas.Text = "Visas...";
             this.btnVisas.Click += new System.EventHandler(this.btnVisas_Click);
             // 
+            // tabHolidays
+            // 
+            this.tabHolidays.Controls.Add(this.tabHolidayLists);
+            this.tabHolidays.Controls.Add(this.dgvHolidayEmployees);
+            this.tabHolidays.Controls.Add(this.pnlHolidayTools);
+            this.tabHolidays.Name = "tabHolidays";
+            this.tabHolidays.Text = "Holidays";
+            this.tabHolidays.UseVisualStyleBackColor = true;
+            // 
+            // pnlHolidayTools
+            // 
+            this.pnlHolidayTools.AutoSize = true;
+            this.pnlHolidayTools.Controls.Add(this.lblGroupBy);
+            this.pnlHolidayTools.Controls.Add(this.cbxGroupBy);
+            this.pnlHolidayTools.Controls.Add(this.btnNewHoliday);
+            this.pnlHolidayTools.Controls.Add(this.btnAllHolidays);
+            this.pnlHolidayTools.Dock = System.Windows.Forms.DockStyle.Top;
+            this.pnlHolidayTools.Name = "pnlHolidayTools";
+            // 
+            // lblGroupBy
+            // 
+            this.lblGroupBy.AutoSize = true;
+            this.lblGroupBy.Margin = new System.Windows.Forms.Padding(3, 8, 3, 0);
+            this.lblGroupBy.Name = "lblGroupBy";
+            this.lblGroupBy.Text = "Group by:";
+            // 
+            // cbxGroupBy
+            // 
+            this.cbxGroupBy.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cbxGroupBy.Margin = new System.Windows.Forms.Padding(3, 4, 12, 3);
+            this.cbxGroupBy.Name = "cbxGroupBy";
+            this.cbxGroupBy.Size = new System.Drawing.Size(130, 21);
+            this.cbxGroupBy.SelectedIndexChanged += new System.EventHandler(this.cbxGroupBy_SelectedIndexChanged);
+            // 
+            // btnNewHoliday
+            // 
+            this.btnNewHoliday.AutoSize = true;
+            this.btnNewHoliday.Name = "btnNewHoliday";
+            this.btnNewHoliday.Text = "New holiday...";
+            this.btnNewHoliday.Click += new System.EventHandler(this.btnNewHoliday_Click);
+            // 
+            // btnAllHolidays
+            // 
+            this.btnAllHolidays.AutoSize = true;
+            this.btnAllHolidays.Name = "btnAllHolidays";
+            this.btnAllHolidays.Text = "All employees";
+            this.btnAllHolidays.Click += new System.EventHandler(this.btnAllHolidays_Click);
+            // 
+            // dgvHolidayEmployees
+            // 
+            this.dgvHolidayEmployees.AllowUserToAddRows = false;
+            this.dgvHolidayEmployees.AllowUserToDeleteRows = false;
+            this.dgvHolidayEmployees.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+            this.dgvHolidayEmployees.Dock = System.Windows.Forms.DockStyle.Left;
+            this.dgvHolidayEmployees.MultiSelect = false;
+            this.dgvHolidayEmployees.Name = "dgvHolidayEmployees";
+            this.dgvHolidayEmployees.ReadOnly = true;
+            this.dgvHolidayEmployees.RowHeadersVisible = false;
+            this.dgvHolidayEmployees.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.dgvHolidayEmployees.Size = new System.Drawing.Size(320, 500);
+            this.dgvHolidayEmployees.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvHolidayEmployees_CellClick);
+            this.dgvHolidayEmployees.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dgvHolidayEmployees_DataBindingComplete);
+            // 
+            // tabHolidayLists
+            // 
+            this.tabHolidayLists.Controls.Add(this.tabApprovedHolidays);
+            this.tabHolidayLists.Controls.Add(this.tabPendingHolidays);
+            this.tabHolidayLists.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabHolidayLists.Name = "tabHolidayLists";
+            // 
+            // tabApprovedHolidays
+            // 
+            this.tabApprovedHolidays.Controls.Add(this.lvwHolidays);
+            this.tabApprovedHolidays.Name = "tabApprovedHolidays";
+            this.tabApprovedHolidays.UseVisualStyleBackColor = true;
+            // 
+            // lvwHolidays
+            // 
+            this.lvwHolidays.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lvwHolidays.FullRowSelect = true;
+            this.lvwHolidays.MultiSelect = false;
+            this.lvwHolidays.Name = "lvwHolidays";
+            this.lvwHolidays.UseCompatibleStateImageBehavior = false;
+            this.lvwHolidays.View = System.Windows.Forms.View.Details;
+            this.lvwHolidays.DoubleClick += new System.EventHandler(this.lvwHolidays_DoubleClick);
+            // 
+            // tabPendingHolidays
+            // 
+            this.tabPendingHolidays.Controls.Add(this.lvwPendingHolidays);
+            this.tabPendingHolidays.Name = "tabPendingHolidays";
+            this.tabPendingHolidays.UseVisualStyleBackColor = true;
+            // 
+            // lvwPendingHolidays
+            // 
+            this.lvwPendingHolidays.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lvwPendingHolidays.FullRowSelect = true;
+            this.lvwPendingHolidays.MultiSelect = false;
+            this.lvwPendingHolidays.Name = "lvwPendingHolidays";
+            this.lvwPendingHolidays.UseCompatibleStateImageBehavior = false;
+            this.lvwPendingHolidays.View = System.Windows.Forms.View.Details;
+            this.lvwPendingHolidays.DoubleClick += new System.EventHandler(this.lvwHolidays_DoubleClick);
+            // 
+            // tabRequests
+            // 
+            this.tabRequests.Controls.Add(this.tabRequestLists);
+            this.tabRequests.Controls.Add(this.pnlRequestTools);
+            this.tabRequests.Name = "tabRequests";
+            this.tabRequests.Text = "Requests";
+            this.tabRequests.UseVisualStyleBackColor = true;
+            // 
+            // pnlRequestTools
+            // 
+            this.pnlRequestTools.AutoSize = true;
+            this.pnlRequestTools.Controls.Add(this.btnNewRequest);
+            this.pnlRequestTools.Dock = System.Windows.Forms.DockStyle.Top;
+            this.pnlRequestTools.Name = "pnlRequestTools";
+            // 
+            // btnNewRequest
+            // 
+            this.btnNewRequest.AutoSize = true;
+            this.btnNewRequest.Name = "btnNewRequest";
+            this.btnNewRequest.Text = "New request...";
+            this.btnNewRequest.Click += new System.EventHandler(this.btnNewRequest_Click);
+            // 
+            // tabRequestLists
+            // 
+            this.tabRequestLists.Controls.Add(this.tabAppliedRequests);
+            this.tabRequestLists.Controls.Add(this.tabPendingRequests);
+            this.tabRequestLists.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabRequestLists.Name = "tabRequestLists";
+            // 
+            // tabAppliedRequests
+            // 
+            this.tabAppliedRequests.Controls.Add(this.dgvRequests);
+            this.tabAppliedRequests.Name = "tabAppliedRequests";
+            this.tabAppliedRequests.UseVisualStyleBackColor = true;
+            // 
+            // dgvRequests
+            // 
+            this.dgvRequests.AllowUserToAddRows = false;
+            this.dgvRequests.AllowUserToDeleteRows = false;
+            this.dgvRequests.AutoGenerateColumns = false;
+            this.dgvRequests.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dgvRequests.MultiSelect = false;
+            this.dgvRequests.Name = "dgvRequests";
+            this.dgvRequests.ReadOnly = true;
+            this.dgvRequests.RowHeadersVisible = false;
+            this.dgvRequests.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.dgvRequests.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvRequests_CellDoubleClick);
+            // 
+            // tabPendingRequests
+            // 
+            this.tabPendingRequests.Controls.Add(this.dgvPendingRequests);
+            this.tabPendingRequests.Name = "tabPendingRequests";
+            this.tabPendingRequests.UseVisualStyleBackColor = true;
+            // 
+            // dgvPendingRequests
+            // 
+            this.dgvPendingRequests.AllowUserToAddRows = false;
+            this.dgvPendingRequests.AllowUserToDeleteRows = false;
+            this.dgvPendingRequests.AutoGenerateColumns = false;
+            this.dgvPendingRequests.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dgvPendingRequests.MultiSelect = false;
+            this.dgvPendingRequests.Name = "dgvPendingRequests";
+            this.dgvPendingRequests.ReadOnly = true;
+            this.dgvPendingRequests.RowHeadersVisible = false;
+            this.dgvPendingRequests.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.dgvPendingRequests.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvRequests_CellDoubleClick);
+            // 
             // MainForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -708,6 +912,23 @@ namespace GarvoZo
             this.tabTemplates.ResumeLayout(false);
             this.tabTemplates.PerformLayout();
             this.tabStaff.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.dgvPendingRequests)).EndInit();
+            this.tabPendingRequests.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.dgvRequests)).EndInit();
+            this.tabAppliedRequests.ResumeLayout(false);
+            this.tabRequestLists.ResumeLayout(false);
+            this.pnlRequestTools.ResumeLayout(false);
+            this.pnlRequestTools.PerformLayout();
+            this.tabRequests.ResumeLayout(false);
+            this.tabRequests.PerformLayout();
+            this.tabPendingHolidays.ResumeLayout(false);
+            this.tabApprovedHolidays.ResumeLayout(false);
+            this.tabHolidayLists.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.dgvHolidayEmployees)).EndInit();
+            this.pnlHolidayTools.ResumeLayout(false);
+            this.pnlHolidayTools.PerformLayout();
+            this.tabHolidays.ResumeLayout(false);
+            this.tabHolidays.PerformLayout();
             this.tabStaff.PerformLayout();
             this.tabMain.ResumeLayout(false);
             this.ResumeLayout(false);
@@ -776,6 +997,26 @@ namespace GarvoZo
         private System.Windows.Forms.DataGridViewTextBoxColumn svTemplateColumn6;
         private System.Windows.Forms.DataGridViewTextBoxColumn svTemplateColumn7;
         internal System.Windows.Forms.TabPage tabStaff;
+        internal System.Windows.Forms.TabPage tabHolidays;
+        private System.Windows.Forms.FlowLayoutPanel pnlHolidayTools;
+        private System.Windows.Forms.Label lblGroupBy;
+        internal System.Windows.Forms.ComboBox cbxGroupBy;
+        internal System.Windows.Forms.Button btnNewHoliday;
+        private System.Windows.Forms.Button btnAllHolidays;
+        internal System.Windows.Forms.DataGridView dgvHolidayEmployees;
+        private System.Windows.Forms.TabControl tabHolidayLists;
+        private System.Windows.Forms.TabPage tabApprovedHolidays;
+        internal System.Windows.Forms.ListView lvwHolidays;
+        private System.Windows.Forms.TabPage tabPendingHolidays;
+        internal System.Windows.Forms.ListView lvwPendingHolidays;
+        internal System.Windows.Forms.TabPage tabRequests;
+        private System.Windows.Forms.FlowLayoutPanel pnlRequestTools;
+        internal System.Windows.Forms.Button btnNewRequest;
+        private System.Windows.Forms.TabControl tabRequestLists;
+        private System.Windows.Forms.TabPage tabAppliedRequests;
+        internal System.Windows.Forms.DataGridView dgvRequests;
+        private System.Windows.Forms.TabPage tabPendingRequests;
+        internal System.Windows.Forms.DataGridView dgvPendingRequests;
         internal System.Windows.Forms.DataGridView dgvStaff;
         private System.Windows.Forms.FlowLayoutPanel pnlStaffTools;
         private System.Windows.Forms.Label lblStatusFilter;

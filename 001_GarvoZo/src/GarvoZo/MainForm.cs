@@ -44,6 +44,21 @@ namespace GarvoZo
             svTemplate.CellMouseDown += PopupMenuEntry.ShowContextMenu;
             svTemplate.CellMouseUp += ShowCellContextMenu;
             DataFile.OnTemplateNameTaken = TemplateNameTaken;
+            cbxGroupBy.Items.AddRange(new object[] { Properties.Resources.HOLIDAYSTATUSGROUP_None, Properties.Resources.HOLIDAYSTATUSGROUP_Employee,
+                Properties.Resources.HOLIDAYSTATUSGROUP_TimeStatus, Properties.Resources.HOLIDAYSTATUSGROUP_Month });
+            cbxGroupBy.SelectedIndex = 0;
+            tabApprovedHolidays.Text = Properties.Resources.TABPAGE_Holidays_NoPending;
+            tabPendingHolidays.Text = Properties.Resources.TABPAGE_Holidays_Pending;
+            tabAppliedRequests.Text = Properties.Resources.TABPAGE_Requests_NoPending;
+            tabPendingRequests.Text = Properties.Resources.TABPAGE_Requests_Pending;
+            foreach (ListView list in new[] { lvwHolidays, lvwPendingHolidays })
+                foreach (string column in new[] { "Employee", "Dates", "Days", "Type", "Status", "Comments" })
+                    list.Columns.Add(column, 140);
+            foreach (DataGridView grid in new[] { dgvRequests, dgvPendingRequests })
+                foreach (string property in new[] { "Whose", "From", "Until", "HoursDescriptive", "WeekdaysDescriptive", "Status", "Comments" })
+                    grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = property, HeaderText = property == "HoursDescriptive" ? "Hours"
+                        : property == "WeekdaysDescriptive" ? "Weekdays" : property, AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill });
+            SQLiteAccess.OnEmployeeDaysChanged += _employee => { if (!IsDisposed && _openRota != null) svWeek.RefreshEmployeesRow(_employee); };
         }
 
         /// <summary>
@@ -63,11 +78,13 @@ namespace GarvoZo
         /// </summary>
         private void tabMain_Selecting(object sender, TabControlCancelEventArgs e)
         {
-            if (e.TabPage == tabStaff && !Program.Logged.CanViewStaff)
+            string role = (e.TabPage == tabStaff || e.TabPage == tabHolidays) && !Program.Logged.CanViewStaff ? Settings.Default.ROLE_ViewingStaff
+                : e.TabPage == tabRequests && !Program.Logged.CanViewRequests ? Settings.Default.ROLE_ViewingRequests : null;
+            if (role != null)
             {
                 e.Cancel = true;
                 MessageBox.Show(string.Format(Properties.Resources.MESSAGEBOX_ERROR_InsufficientPrivilegesTab_MESSAGE, e.TabPage.Text),
-                    string.Format(Properties.Resources.MESSAGEBOX_ERROR_InsufficientPrivilegesTab_CAPTION, Settings.Default.ROLE_ViewingStaff), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    string.Format(Properties.Resources.MESSAGEBOX_ERROR_InsufficientPrivilegesTab_CAPTION, role), MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -85,6 +102,8 @@ namespace GarvoZo
             if (tabMain.SelectedTab == tabStaff && Program.Logged.CanViewStaff) RefreshStaff();
             if (tabMain.SelectedTab == tabCalendar && Program.CurrentFile != null) RefreshCalendar();
             if (tabMain.SelectedTab == tabTemplates && Program.CurrentFile != null) RefreshTemplates(null);
+            if (tabMain.SelectedTab == tabHolidays && Program.Logged.CanViewStaff) RefreshHolidays();
+            if (tabMain.SelectedTab == tabRequests && Program.Logged.CanViewRequests) RefreshRequests();
         }
 
         protected override void OnShown(EventArgs e)
@@ -184,17 +203,190 @@ namespace GarvoZo
                 Program.Quit();
         }
 
+        #region Holidays and requests
+        internal long? HolidaysEmployee;
+
+        /// <summary>
+        /// Asks for whom a new holiday or request is; -1 when nobody is chosen.
+        /// </summary>
+        private long AskForWhom(string pWhat)
+        {
+            Program.ChooseEmployee = new ForWhom(pWhat);
+            long choice = Program.ChooseEmployee.ShowDialog(this) == DialogResult.OK ? Program.ChooseEmployee.Choice : -1;
+            Program.ChooseEmployee.Dispose();
+            return choice;
+        }
+
+        /// <summary>
+        /// Opens the holiday, or a new one for the employee given or asked for.
+        /// </summary>
         public void EditHolidays(long pHolidayID, long? pEmployeeID)
         {
+            DataRow holiday;
+            if (pHolidayID >= 0)
+                holiday = SQLiteAccess.GetHolidays(pHolidayID);
+            else
+            {
+                long employee = pEmployeeID ?? AskForWhom(Properties.Resources.FORM_FORWHOM_Title_Holidays);
+                if (employee < 0) return;
+                holiday = SQLiteAccess.SpawnHolidaysRow();
+                holiday[1] = employee;
+                holiday[2] = holiday[3] = DateTime.Today;
+                holiday[4] = (long)HolidayType.regular;
+                holiday[5] = false;
+            }
+            Program.holidayForm = new HolidayDetails(holiday, pHolidayID < 0);
+            Program.holidayForm.ShowDialog(this);
+            Program.holidayForm.Dispose();
+            if (tabMain.SelectedTab == tabHolidays) RefreshHolidays();
         }
 
+        /// <summary>
+        /// Opens the request, or a new one for an employee asked for.
+        /// </summary>
         public void EditRequest(long pRequestID)
         {
+            DataRow request;
+            if (pRequestID >= 0)
+                request = SQLiteAccess.GetRequest(pRequestID);
+            else
+            {
+                long employee = AskForWhom(Properties.Resources.FORM_FORWHOM_Title_Requests);
+                if (employee < 0) return;
+                request = SQLiteAccess.SpawnRequestsRow();
+                request[1] = employee;
+                request[2] = DateTime.Today;
+                request[7] = false;
+            }
+            Program.requestForm = new RequestDetails(request, pRequestID < 0);
+            Program.requestForm.ShowDialog(this);
+            Program.requestForm.Dispose();
+            if (tabMain.SelectedTab == tabRequests) RefreshRequests();
         }
 
+        /// <summary>
+        /// Shows the employee's holidays.
+        /// </summary>
         public void SelectEmployee(long pEmployeeID)
         {
+            HolidaysEmployee = pEmployeeID;
+            if (tabMain.SelectedTab == tabHolidays) RefreshHolidays();
+            else tabMain.SelectedTab = tabHolidays;
         }
+
+        /// <summary>
+        /// The holidays taken this year against the allowance of the contract in force, per the
+        /// setting FORMAT_HolidayAllowance: uh the days taken, ha the allowance, per the year.
+        /// </summary>
+        internal static string HolidayAllowance(long pEmployeeID)
+        {
+            DateTime today = DateTime.Today;
+            Contract contract = SQLiteAccess.GetContractsForWeek(pEmployeeID, today.MondayOfThatWeek()).Value[Time.ToWeekday(today.DayOfWeek).ToInt0()];
+            int allowance = HolidayTypes.totalDaysAllowance(contract == null ? 0 : (int)(long)contract.row[6]);
+            return string.Concat(Settings.Default.FORMAT_HolidayAllowance.Split(';').Select(_bit =>
+                _bit == "uh" ? SQLiteAccess.HolidayDaysTaken(pEmployeeID, today.Year).ToString() : _bit == "ha" ? allowance.ToString() : _bit == "per" ? today.Year.ToString() : _bit));
+        }
+
+        internal void RefreshHolidays()
+        {
+            DataTable employees = new DataTable();
+            employees.Columns.Add("ID", typeof(long));
+            employees.Columns.Add(Properties.Resources.FORM_MAINFORM_dgridHolidayEmployees_EmployeeHeaderText, typeof(string));
+            employees.Columns.Add(Properties.Resources.FORM_MAINFORM_dgridHolidayEmployees_AllowanceHeaderText, typeof(string));
+            foreach (Employee employee in Employee.ToEmployees(SQLiteAccess.GetEmployees()))
+                employees.Rows.Add(employee.ID, employee.firstName + " " + employee.lastName, HolidayAllowance(employee.ID));
+            dgvHolidayEmployees.DataSource = employees;
+            FillHolidayList(lvwHolidays, false);
+            FillHolidayList(lvwPendingHolidays, true);
+            btnNewHoliday.Enabled = Program.Logged.CanEditHolidays;
+        }
+
+        /// <summary>
+        /// Lists the confirmed or the pending holidays, of the employee chosen or of everybody,
+        /// grouped as chosen.
+        /// </summary>
+        private void FillHolidayList(ListView pList, bool pPending)
+        {
+            HolidaysGroupBy groupBy = (HolidaysGroupBy)cbxGroupBy.SelectedIndex;
+            pList.BeginUpdate();
+            pList.Items.Clear();
+            pList.Groups.Clear();
+            pList.ShowGroups = groupBy != HolidaysGroupBy.None;
+            foreach (DataRowView holiday in SQLiteAccess.GetAllHolidays().DefaultView)
+            {
+                if ((bool)holiday[5] != pPending || (HolidaysEmployee != null && (long)holiday[1] != HolidaysEmployee)) continue;
+                ListViewItem item = holiday.AsListViewItem(true);
+                if (groupBy != HolidaysGroupBy.None)
+                {
+                    ListViewItemTag tag = (ListViewItemTag)item.Tag;
+                    string group = groupBy == HolidaysGroupBy.ByPerson ? SQLiteAccess.GetEmployeeFullName(tag.employeeID)
+                        : groupBy == HolidaysGroupBy.ByMonth ? Program.CurrentCulture.DateTimeFormat.GetMonthName((int)tag.month)
+                        : tag.timeStatus < 0 ? Properties.Resources.HOLIDAY_TimeStatus_Finished
+                        : tag.timeStatus == 0 ? Properties.Resources.HOLIDAY_TimeStatus_InProgress : Properties.Resources.HOLIDAY_TimeStatus_Ahead;
+                    item.Group = pList.Groups[group] ?? pList.Groups.Add(group, group);
+                }
+                pList.Items.Add(item);
+            }
+            pList.EndUpdate();
+        }
+
+        private void cbxGroupBy_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (Visible && tabMain.SelectedTab == tabHolidays) RefreshHolidays();
+        }
+
+        private void dgvHolidayEmployees_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex < 0) return;
+            SelectEmployee((long)dgvHolidayEmployees.Rows[e.RowIndex].Cells[0].Value);
+        }
+
+        private void dgvHolidayEmployees_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
+            dgvHolidayEmployees.Columns[0].Visible = false;
+            dgvHolidayEmployees.ClearSelection();
+            foreach (DataGridViewRow row in dgvHolidayEmployees.Rows)
+                if ((long)row.Cells[0].Value == HolidaysEmployee) row.Selected = true;
+        }
+
+        private void btnAllHolidays_Click(object sender, EventArgs e)
+        {
+            HolidaysEmployee = null;
+            RefreshHolidays();
+        }
+
+        private void btnNewHoliday_Click(object sender, EventArgs e)
+        {
+            EditHolidays(-1, HolidaysEmployee);
+        }
+
+        private void lvwHolidays_DoubleClick(object sender, EventArgs e)
+        {
+            ListView list = (ListView)sender;
+            if (list.SelectedItems.Count == 1)
+                EditHolidays(((ListViewItemTag)list.SelectedItems[0].Tag).id, null);
+        }
+
+        internal void RefreshRequests()
+        {
+            Request[] requests = SQLiteAccess.GetAllRequests().AsEnumerable().Select(_row => new Request(_row)).ToArray();
+            dgvRequests.DataSource = requests.Where(_request => !_request.Pending).ToList();
+            dgvPendingRequests.DataSource = requests.Where(_request => _request.Pending).ToList();
+            btnNewRequest.Enabled = Program.Logged.CanEditRequests;
+        }
+
+        private void btnNewRequest_Click(object sender, EventArgs e)
+        {
+            EditRequest(-1);
+        }
+
+        private void dgvRequests_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            DataGridView grid = (DataGridView)sender;
+            if (e.RowIndex >= 0)
+                EditRequest(((Request)grid.Rows[e.RowIndex].DataBoundItem).ID);
+        }
+        #endregion
 
         #region Staff
         internal DataTable StaffTable;

@@ -255,7 +255,25 @@ namespace GarvoZo
         }
         #endregion
 
+        /// <summary>
+        /// Raised with the employee's ID when one of their holidays or requests is written.
+        /// </summary>
+        public static event Action<long> OnEmployeeDaysChanged;
+
+        static void DaysChanged(long pEmployeeID)
+        {
+            if (OnEmployeeDaysChanged != null) OnEmployeeDaysChanged(pEmployeeID);
+        }
+
         #region Holidays
+        /// <summary>
+        /// Every holiday, with the display column.
+        /// </summary>
+        public static DataTable GetAllHolidays()
+        {
+            return HolidaysTable("SELECT * FROM Holidays ORDER BY startDate");
+        }
+
         public static DataRow GetHolidays(long pHolidayID)
         {
             return HolidaysTable("SELECT * FROM Holidays WHERE ID = @p0", pHolidayID).Select().FirstOrDefault();
@@ -273,11 +291,75 @@ namespace GarvoZo
         {
             Execute("INSERT INTO Holidays (employeeID, startDate, endDate, type, pending, comments) VALUES (@p0, @p1, @p2, @p3, @p4, @p5)",
                 pEmployeeID, pHoliday[2], pHoliday[3], pHoliday[4], pHoliday[5], pHoliday[6]);
+            DaysChanged(pEmployeeID);
+        }
+
+        public static void UpdateHoliday(DataRow pHoliday)
+        {
+            Execute("UPDATE Holidays SET startDate = @p0, endDate = @p1, type = @p2, pending = @p3, comments = @p4 WHERE ID = @p5",
+                pHoliday[2], pHoliday[3], pHoliday[4], pHoliday[5], pHoliday[6], pHoliday[0]);
+            DaysChanged((long)pHoliday[1]);
         }
 
         public static void DeleteHoliday(long pHolidayID)
         {
+            DataRow holiday = GetHolidays(pHolidayID);
             Execute("DELETE FROM Holidays WHERE ID = @p0", pHolidayID);
+            if (holiday != null) DaysChanged((long)holiday[1]);
+        }
+
+        /// <summary>
+        /// The days of confirmed regular holidays the employee takes in the year.
+        /// </summary>
+        public static int HolidayDaysTaken(long pEmployeeID, int pYear)
+        {
+            DateTime first = new DateTime(pYear, 1, 1), last = new DateTime(pYear, 12, 31);
+            return Holiday.ToHolidays(HolidaysTable("SELECT * FROM Holidays WHERE employeeID = @p0", pEmployeeID).Select())
+                .Where(_holiday => _holiday.type == HolidayType.regular && !_holiday.pending)
+                .Sum(_holiday => Math.Max(0, ((_holiday.endDate.Date < last ? _holiday.endDate.Date : last) - (_holiday.startDate.Date > first ? _holiday.startDate.Date : first)).Days + 1));
+        }
+        #endregion
+
+        #region Requests
+        public static DataTable GetAllRequests()
+        {
+            return Query("SELECT * FROM Requests ORDER BY startDate");
+        }
+
+        public static DataRow GetRequest(long pRequestID)
+        {
+            return Query("SELECT * FROM Requests WHERE ID = @p0", pRequestID).Select().FirstOrDefault();
+        }
+
+        /// <summary>
+        /// A new, unsaved row of the requests table, for any weekday.
+        /// </summary>
+        public static DataRow SpawnRequestsRow()
+        {
+            DataRow row = Query("SELECT * FROM Requests WHERE 0").NewRow();
+            row[6] = 0L;
+            return row;
+        }
+
+        public static void AddNewRequest(long pEmployeeID, DataRow pRequest)
+        {
+            Execute("INSERT INTO Requests (employeeID, startDate, endDate, notBefore, notAfter, weekdays, pending, comments) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7)",
+                new[] { (object)pEmployeeID }.Concat(pRequest.ItemArray.Skip(2).Take(7)).ToArray());
+            DaysChanged(pEmployeeID);
+        }
+
+        public static void UpdateRequest(DataRow pRequest)
+        {
+            Execute("UPDATE Requests SET startDate = @p0, endDate = @p1, notBefore = @p2, notAfter = @p3, weekdays = @p4, pending = @p5, comments = @p6 WHERE ID = @p7",
+                pRequest.ItemArray.Skip(2).Take(7).Concat(new[] { pRequest[0] }).ToArray());
+            DaysChanged((long)pRequest[1]);
+        }
+
+        public static void DeleteRequest(long pRequestID)
+        {
+            DataRow request = GetRequest(pRequestID);
+            Execute("DELETE FROM Requests WHERE ID = @p0", pRequestID);
+            if (request != null) DaysChanged((long)request[1]);
         }
         #endregion
 
