@@ -11,10 +11,18 @@ static class Modal
 {
     public static void Answer(Action<Form> pAnswer)
     {
+        Answer<Form>(pAnswer);
+    }
+
+    /// <summary>
+    /// Answers the next modal window of the given kind, letting others be.
+    /// </summary>
+    public static void Answer<T>(Action<T> pAnswer) where T : Form
+    {
         var timer = new Timer { Interval = 50 };
         timer.Tick += (_sender, _e) =>
         {
-            Form modal = Application.OpenForms.Cast<Form>().LastOrDefault(_form => _form.Modal && _form.Visible);
+            T modal = Application.OpenForms.OfType<T>().LastOrDefault(_form => _form.Modal && _form.Visible);
             if (modal == null) return;
             timer.Stop();
             timer.Dispose();

@@ -44,6 +44,7 @@ namespace GarvoZo
             this.tabMain = new System.Windows.Forms.TabControl();
             this.mnuWeek = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuDayStatus = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuGenerate = new System.Windows.Forms.ToolStripMenuItem();
             this.tabCalendar = new System.Windows.Forms.TabPage();
             this.dgvCalendar = new System.Windows.Forms.DataGridView();
             this.colWeek = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -258,7 +259,8 @@ namespace GarvoZo
             // mnuWeek
             // 
             this.mnuWeek.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.mnuDayStatus});
+            this.mnuDayStatus,
+            this.mnuGenerate});
             this.mnuWeek.Name = "mnuWeek";
             this.mnuWeek.Text = "&Week";
             // 
@@ -268,6 +270,13 @@ namespace GarvoZo
             this.mnuDayStatus.Name = "mnuDayStatus";
             this.mnuDayStatus.Text = "&Day status...";
             this.mnuDayStatus.Click += new System.EventHandler(this.mnuDayStatus_Click);
+            // 
+            // mnuGenerate
+            // 
+            this.mnuGenerate.Enabled = false;
+            this.mnuGenerate.Name = "mnuGenerate";
+            this.mnuGenerate.Text = "&Generate...";
+            this.mnuGenerate.Click += new System.EventHandler(this.mnuGenerate_Click);
             // 
             // tabCalendar
             // 
@@ -954,6 +963,7 @@ namespace GarvoZo
         internal System.Windows.Forms.TabControl tabMain;
         private System.Windows.Forms.ToolStripMenuItem mnuWeek;
         internal System.Windows.Forms.ToolStripMenuItem mnuDayStatus;
+        internal System.Windows.Forms.ToolStripMenuItem mnuGenerate;
         internal System.Windows.Forms.TabPage tabCalendar;
         internal System.Windows.Forms.DataGridView dgvCalendar;
         private System.Windows.Forms.DataGridViewTextBoxColumn colWeek;

@@ -589,7 +589,7 @@ namespace GarvoZo
         {
             _openRota = null;
             svWeek.Rows.Clear();
-            mnuDayStatus.Enabled = false;
+            mnuDayStatus.Enabled = mnuGenerate.Enabled = false;
         }
 
         /// <summary>
@@ -618,7 +618,7 @@ namespace GarvoZo
             else
                 svWeek.refillRota = pRota;
             svWeek.ReadOnly = !Program.Logged.CanEditRota(pRota.Monday);
-            mnuDayStatus.Enabled = !svWeek.ReadOnly;
+            mnuDayStatus.Enabled = mnuGenerate.Enabled = !svWeek.ReadOnly;
             lblWeek.Text = pRota.ToString() + " (" + Properties.Resources.CALENDARColumn_Week + " " + pRota.WhichWeek + ")";
             svWeek.Display();
             svWeek.AutoResizeRows(DataGridViewAutoSizeRowsMode.AllCells);
@@ -802,6 +802,57 @@ namespace GarvoZo
             string name = Program.inputTemplateNameForm.ShowDialog(this) == DialogResult.OK ? Program.inputTemplateNameForm.Choice : null;
             Program.inputTemplateNameForm.Dispose();
             return name;
+        }
+        #endregion
+
+        #region Generator
+        /// <summary>
+        /// Fills the open week from its template by the generator, after the parameters are
+        /// chosen, and shows the generator's report.
+        /// </summary>
+        internal void GenerateWeek()
+        {
+            Rota rota = _openRota;
+            Template template;
+            if (!Program.CurrentFile._templates.TryGetValue(rota.TemplateName ?? string.Empty, out template))
+            {
+                MessageBox.Show(Properties.Resources.MESSAGEBOX_INFO_ShouldCreateTemplate_MESSAGE, Properties.Resources.MESSAGEBOX_INFO_ShouldCreateTemplate_CAPTION,
+                    MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            if (rota.GetAllShifts.Any() && MessageBox.Show(Properties.Resources.MESSAGEBOX_QUESTION_OverwriteExistingRota_MESSAGE,
+                    Properties.Resources.MESSAGEBOX_QUESTION_OverwriteExistingRota_CAPTION, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+                return;
+            Program.generaterotaForm = new SetGeneratorParameters();
+            DialogResult answer = Program.generaterotaForm.ShowDialog(this);
+            Generator.Parameters parameters = Program.generaterotaForm.Result;
+            Program.generaterotaForm.Dispose();
+            if (answer != DialogResult.OK) return;
+            Rota previous;
+            if (parameters.ConsiderPreviousWeek && Program.CurrentFile._rotas.TryGetValue(rota.Monday.AddDays(-7), out previous))
+                parameters.LastWeekClosers = previous.SundayClosers.ToArray();
+            foreach (RowTag tag in rota.GetAllTags) rota.RemoveShiftsEntireRow(tag, false);
+
+            Program.generatorForm = new GeneratingRota(rota, template, parameters);
+            if (Program.generatorForm.ShowDialog(this) == DialogResult.OK)
+            {
+                if (Program.generatorForm.Engine != null)
+                    Program.generatorForm.Engine.FillRotaWithFinalSolution(Generator.GeneticOptimizer.Champion);
+                else
+                    rota.Report = Program.generatorForm.Failed;
+                svWeek.Display();
+                Program.reportForm = new GeneratorReport(rota.Report);
+                Program.reportForm.ShowDialog(this);
+                Program.reportForm.Dispose();
+            }
+            else
+                svWeek.Display();
+            Program.generatorForm.Dispose();
+        }
+
+        private void mnuGenerate_Click(object sender, EventArgs e)
+        {
+            GenerateWeek();
         }
         #endregion
 
