@@ -42,8 +42,16 @@ namespace GarvoZo
             }
             lines.Add("Time taken: " + pReport.TimeTaken.TotalSeconds.ToString("0.0") + " s");
             txtDetails.Lines = lines.ToArray();
+            _report = pReport;
             dgvKeyFlow.Visible = pReport.KeyCycle != null && pReport.KeyCycle.On;
-            if (dgvKeyFlow.Visible) dgvKeyFlow.DataSource = pReport.AsDataSource();
+        }
+
+        private readonly Report _report;
+
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            if (dgvKeyFlow.Visible) dgvKeyFlow.DataSource = _report.AsDataSource();
         }
     }
 }

@@ -460,7 +460,7 @@ namespace GarvoZo
         internal void StaffChanged()
         {
             RefreshStaff();
-            if (_openRota != null) svWeek.RefreshRefillRota();
+            if (_openRota != null) ShowWeek();
         }
 
         private void StaffFilter_Changed(object sender, EventArgs e)
@@ -620,12 +620,20 @@ namespace GarvoZo
             svWeek.ReadOnly = !Program.Logged.CanEditRota(pRota.Monday);
             mnuDayStatus.Enabled = mnuGenerate.Enabled = !svWeek.ReadOnly;
             lblWeek.Text = pRota.ToString() + " (" + Properties.Resources.CALENDARColumn_Week + " " + pRota.WhichWeek + ")";
-            svWeek.Display();
-            svWeek.AutoResizeRows(DataGridViewAutoSizeRowsMode.AllCells);
-            svWeek.AutoResizeColumnHeadersHeight();
+            ShowWeek();
             dgvCalendar.Invalidate();
             tabMain.SelectedTab = tabWeek;
             return true;
+        }
+
+        /// <summary>
+        /// Rebuilds the week's grid, its rows as high as their text.
+        /// </summary>
+        private void ShowWeek()
+        {
+            svWeek.Display();
+            svWeek.AutoResizeRows(DataGridViewAutoSizeRowsMode.AllCells);
+            svWeek.AutoResizeColumnHeadersHeight();
         }
 
         private void svWeek_OnRefreshTotalHours(SumOfHours? pTotalHours, SumOfHours? pTotalContractHours)
@@ -840,13 +848,13 @@ namespace GarvoZo
                     Program.generatorForm.Engine.FillRotaWithFinalSolution(Generator.GeneticOptimizer.Champion);
                 else
                     rota.Report = Program.generatorForm.Failed;
-                svWeek.Display();
+                ShowWeek();
                 Program.reportForm = new GeneratorReport(rota.Report);
                 Program.reportForm.ShowDialog(this);
                 Program.reportForm.Dispose();
             }
             else
-                svWeek.Display();
+                ShowWeek();
             Program.generatorForm.Dispose();
         }
 
