@@ -150,7 +150,8 @@ public class WeekTests
             open.Type(1, open.Ann, "9-17");
             Modal.Answer(_form =>
             {
-                ((SetDayStatus)_form).Choose(SpecialDayStatus.Shut, Weekday.Monday);
+                ((SetDayStatus)_form).rbnShut.Checked = true;
+                ((SetDayStatus)_form)._days[0].Checked = true;
                 Modal.Click("Cancel");
                 _form.AcceptButton.PerformClick();
             });
@@ -160,7 +161,8 @@ public class WeekTests
 
             Modal.Answer(_form =>
             {
-                ((SetDayStatus)_form).Choose(SpecialDayStatus.Shut, Weekday.Monday);
+                ((SetDayStatus)_form).rbnShut.Checked = true;
+                ((SetDayStatus)_form)._days[0].Checked = true;
                 Modal.Click("OK");
                 _form.AcceptButton.PerformClick();
             });

@@ -211,8 +211,8 @@ namespace GarvoZo
             get
             {
                 bool admitted = Program.Logged.CanEditRota(Monday);
-                // Empty and editable gives ADD, empty and not editable gives NIL, filled and
-                // editable gives Open, and filled and not editable gives Closed.
+                // Empty and editable gives Create, empty and not editable gives None, filled and
+                // editable gives Edit, and filled and not editable gives View.
                 return IsEmpty ? (admitted ? RotaAction.Create : RotaAction.None) : (admitted ? RotaAction.Edit : RotaAction.View);
             }
         }

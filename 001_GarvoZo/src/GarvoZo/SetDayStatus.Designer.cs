@@ -130,7 +130,7 @@ namespace GarvoZo
 
         private System.Windows.Forms.RadioButton rbnNone;
         private System.Windows.Forms.RadioButton rbnInventory;
-        private System.Windows.Forms.RadioButton rbnShut;
+        internal System.Windows.Forms.RadioButton rbnShut;
         private System.Windows.Forms.GroupBox gbxDays;
         private System.Windows.Forms.FlowLayoutPanel pnlDays;
         private System.Windows.Forms.Button btnOK;

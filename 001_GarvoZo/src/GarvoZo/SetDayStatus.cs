@@ -10,7 +10,7 @@ namespace GarvoZo
     public partial class SetDayStatus : Form
     {
         private readonly Rota _rota;
-        private readonly CheckBox[] _days;
+        internal readonly CheckBox[] _days;
 
         public SetDayStatus(Rota pRota)
         {
@@ -29,12 +29,6 @@ namespace GarvoZo
         }
 
         public Weekday[] Days { get { return Time.AllWeekdays.Where(_day => _days[_day.ToInt0()].Checked).ToArray(); } }
-
-        internal void Choose(SpecialDayStatus pStatus, params Weekday[] pDays)
-        {
-            (pStatus == SpecialDayStatus.Shut ? rbnShut : pStatus == SpecialDayStatus.Inventory ? rbnInventory : rbnNone).Checked = true;
-            foreach (Weekday day in Time.AllWeekdays) _days[day.ToInt0()].Checked = pDays.Contains(day);
-        }
 
         /// <summary>
         /// Ticks the days that have the chosen status now.
