@@ -22,6 +22,7 @@ public class TestDatabase : IDisposable
         Program.MRUSQLFiles = new MRUTracker("\\TestMRUSQL", 3);
         Program.MRURotasFiles = new MRUTracker("\\TestMRURotas", 10);
         Program.CurrentFile = null;
+        Program.ShowDiscrepancies = true;
     }
 
     /// <summary>

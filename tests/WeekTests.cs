@@ -106,6 +106,52 @@ public class WeekTests
     }
 
     [Fact]
+    public void ShiftsThatDifferFromTheTemplateAreMarked()
+    {
+        using (var db = new TestDatabase())
+        {
+            var open = new OpenWeek(db);
+            Template template = Program.CurrentFile._templates[Template.DefaultName];
+            Guid runners = Guid.NewGuid();
+            template.AddRow(PositionExtensionMethods.StoreRunner, runners);
+            template.AddShifts(Shift.ToShifts("9-17", template), Weekday.Monday, new RowTag(runners), false);
+            Assert.True(open.Main.OpenWeek(open.Week));
+
+            open.Type(1, open.Ann, "9-17");
+            open.Type(2, open.Ann, "9-17");
+            open.Type(1, open.Bob, "12-cl");
+            Assert.False(open.Week.GetShiftsForEmployeeOn(open.Ann, Weekday.Monday).first.MarkedAsOdd);
+            Assert.True(open.Week.GetShiftsForEmployeeOn(open.Ann, Weekday.Tuesday).first.MarkedAsOdd);
+            Assert.True(open.Week.GetShiftsForEmployeeOn(open.Bob, Weekday.Monday).first.MarkedAsOdd);
+
+            // A store assistant does not stand for the template's store runner.
+            open.Main.svWeek.DoTheDrop(1, open.Row(open.Ann), 1, open.Row(open.Bob), SheetView.DragAction.overwrite);
+            Assert.True(open.Week.GetShiftsForEmployeeOn(open.Bob, Weekday.Monday).first.MarkedAsOdd);
+            open.Main.Dispose();
+        }
+    }
+
+    [Fact]
+    public void TheCalendarTellsWhoIsAway()
+    {
+        using (var db = new TestDatabase())
+        {
+            var open = new OpenWeek(db);
+            long cat = db.AddEmployee("Cat", "Brown", Position.StoreDeputy, 20, open.Monday.AddDays(-30));
+            Action<long, int, int> away = (_employee, _first, _last) => SQLiteAccess.AddNewHoliday(_employee, new Holiday(SQLiteAccess.SpawnHolidaysRow())
+                { type = HolidayType.regular, startDate = open.Monday.AddDays(_first), endDate = open.Monday.AddDays(_last), pending = false }.row);
+            away(open.Ann, -3, 2);
+            away(open.Bob, 5, 13);
+            away(cat, 2, 3);
+            open.Main.RefreshCalendar();
+            Assert.Equal("Ann - " + GarvoZo.Properties.Resources.VACATIONIST_Returning + "; Bob - " + GarvoZo.Properties.Resources.VACATIONIST_Leaving
+                + "; Cat - " + GarvoZo.Properties.Resources.VACATIONIST_PartlyAway, open.Main.Calendar.Single(_rota => _rota.Monday == open.Monday).WhoOnHolidays);
+            Assert.Equal("Bob - " + GarvoZo.Properties.Resources.VACATIONIST_AllWeek, open.Main.Calendar.Single(_rota => _rota.Monday == open.Monday.AddDays(7)).WhoOnHolidays);
+            open.Main.Dispose();
+        }
+    }
+
+    [Fact]
     public void ABadEntryIsRefusedWithItsMessage()
     {
         using (var db = new TestDatabase())
