@@ -37,8 +37,6 @@ namespace GarvoZo
             this.nudHours = new System.Windows.Forms.NumericUpDown();
             this.lblAllowance = new System.Windows.Forms.Label();
             this.nudAllowance = new System.Windows.Forms.NumericUpDown();
-            this.lblComments = new System.Windows.Forms.Label();
-            this.txtComments = new System.Windows.Forms.TextBox();
             this.btnOK = new System.Windows.Forms.Button();
             this.btnCancel = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.nudHours)).BeginInit();
@@ -113,23 +111,9 @@ namespace GarvoZo
             this.nudAllowance.Size = new System.Drawing.Size(80, 20);
             this.nudAllowance.TabIndex = 4;
             // 
-            // lblComments
-            // 
-            this.lblComments.AutoSize = true;
-            this.lblComments.Location = new System.Drawing.Point(12, 153);
-            this.lblComments.Name = "lblComments";
-            this.lblComments.Text = "Comments:";
-            // 
-            // txtComments
-            // 
-            this.txtComments.Location = new System.Drawing.Point(130, 151);
-            this.txtComments.Name = "txtComments";
-            this.txtComments.Size = new System.Drawing.Size(200, 20);
-            this.txtComments.TabIndex = 5;
-            // 
             // btnOK
             // 
-            this.btnOK.Location = new System.Drawing.Point(164, 184);
+            this.btnOK.Location = new System.Drawing.Point(164, 156);
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new System.Drawing.Size(80, 28);
             this.btnOK.TabIndex = 6;
@@ -140,7 +124,7 @@ namespace GarvoZo
             // btnCancel
             // 
             this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.btnCancel.Location = new System.Drawing.Point(250, 184);
+            this.btnCancel.Location = new System.Drawing.Point(250, 156);
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(80, 28);
             this.btnCancel.TabIndex = 7;
@@ -153,11 +137,9 @@ namespace GarvoZo
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.btnCancel;
-            this.ClientSize = new System.Drawing.Size(344, 224);
+            this.ClientSize = new System.Drawing.Size(344, 196);
             this.Controls.Add(this.btnCancel);
             this.Controls.Add(this.btnOK);
-            this.Controls.Add(this.txtComments);
-            this.Controls.Add(this.lblComments);
             this.Controls.Add(this.nudAllowance);
             this.Controls.Add(this.lblAllowance);
             this.Controls.Add(this.nudHours);
@@ -192,8 +174,6 @@ namespace GarvoZo
         internal System.Windows.Forms.NumericUpDown nudHours;
         private System.Windows.Forms.Label lblAllowance;
         internal System.Windows.Forms.NumericUpDown nudAllowance;
-        private System.Windows.Forms.Label lblComments;
-        private System.Windows.Forms.TextBox txtComments;
         private System.Windows.Forms.Button btnOK;
         private System.Windows.Forms.Button btnCancel;
     }

@@ -39,9 +39,8 @@ namespace GarvoZo
             cbxPosition.SelectedValue = ((long)pContract[4]).To<Position>();
             nudHours.Value = (long)pContract[5];
             nudAllowance.Value = (long)pContract[6];
-            txtComments.Text = pContract[7] as string ?? string.Empty;
             bool editable = Program.Logged.CanEditContracts;
-            foreach (Control control in new Control[] { dtpEffective, chkHired, cbxPosition, nudHours, nudAllowance, txtComments, btnOK })
+            foreach (Control control in new Control[] { dtpEffective, chkHired, cbxPosition, nudHours, nudAllowance, btnOK })
                 control.Enabled = editable;
         }
 
@@ -55,7 +54,6 @@ namespace GarvoZo
             _contract[4] = (long)(Position)cbxPosition.SelectedValue;
             _contract[5] = (long)nudHours.Value;
             _contract[6] = (long)nudAllowance.Value;
-            _contract[7] = txtComments.Text;
         }
 
         private void btnOK_Click(object sender, EventArgs e)
