@@ -232,7 +232,6 @@ namespace GarvoZo
             this.btnDeleteContract.Text = "Delete contract";
             this.btnDeleteContract.UseVisualStyleBackColor = true;
             this.btnDeleteContract.Visible = false;
-            this.btnDeleteContract.Click += new System.EventHandler(this.btnDeleteContract_Click);
             // 
             // btnOK
             // 

@@ -110,18 +110,9 @@ namespace GarvoZo
             Program.contractForm.Dispose();
         }
 
-        protected virtual void DeleteContract()
-        {
-        }
-
         private void btnContract_Click(object sender, EventArgs e)
         {
             ChangeContract();
-        }
-
-        private void btnDeleteContract_Click(object sender, EventArgs e)
-        {
-            DeleteContract();
         }
 
         private void btnOK_Click(object sender, EventArgs e)

@@ -19,6 +19,7 @@ namespace GarvoZo
             Text = SQLiteAccess.GetEmployeeFullName(pEmployeeID);
             btnContract.Text = "Change contract...";
             btnDeleteContract.Visible = true;
+            btnDeleteContract.Click += (_sender, _e) => DeleteContract();
             ReloadContracts();
         }
 
@@ -89,7 +90,7 @@ namespace GarvoZo
             return true;
         }
 
-        protected override void DeleteContract()
+        private void DeleteContract()
         {
             if (!DeleteSelectedContract())
                 MessageBox.Show(Properties.Resources.MESSAGEBOX_INFORMATION_CannotDeleteLastContract_MESSAGE, Properties.Resources.MESSAGEBOX_INFORMATION_CannotDeleteLastContract_CAPTION,
