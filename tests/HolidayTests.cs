@@ -75,8 +75,8 @@ public class HolidayTests
                     var request = (RequestDetails)_form;
                     request.dtpFrom.Value = open.Monday;
                     request.rbnNoEnd.Checked = true;
-                    request.chkNotBefore.Checked = true;
-                    request.cbxNotBefore.SelectedIndex = 48;
+                    request.chkNotAfter.Checked = true;
+                    request.cbxNotAfter.SelectedIndex = 64;
                     request.btnOK.PerformClick();
                 });
                 ((ForWhom)_whom).lbxEmployees.SelectedValue = open.Bob;
@@ -87,10 +87,12 @@ public class HolidayTests
 
             string warning = null;
             Modal.Click("OK", _texts => warning = _texts);
-            open.Type(1, open.Bob, "9-17");
+            open.Type(1, open.Bob, "12-cl");
             Assert.StartsWith(Resources.MESSAGEBOX_WARNING_ViolatingTimeOffRequest_CAPTION, warning);
 
-            long requestID = open.Week[Weekday.Monday, open.Bob].GetMyRequests.Single().ID;
+            Request made = open.Week[Weekday.Monday, open.Bob].GetMyRequests.Single();
+            Assert.Equal("After 16:00", made.HoursDescriptive);
+            long requestID = made.ID;
             long opened = -1;
             Modal.Answer(_form => { opened = ((RequestDetails)_form).Request.ID; _form.CancelButton.PerformClick(); });
             open.Choose(1, open.Bob, Resources.POPUP_ManageRequest);

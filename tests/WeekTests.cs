@@ -84,7 +84,7 @@ public class WeekTests
             Assert.True(week.GetShiftsForEmployeeOn(Bob, Weekday.Wednesday).first.closing);
             double total = week.TotalHours()[7].GetTotal;
             Assert.Equal(8 + 6 + 8.5, total);
-            Assert.Equal(GarvoZo.Properties.Resources.LABEL_TotalHours + ": " + total, main.lblTotalHours.Text);
+            Assert.Equal("Total Hours: " + total, main.lblTotalHours.Text);
 
             main.svWeek.DoTheDrop(1, open.Row(Ann), 1, open.Row(Bob), SheetView.DragAction.move);
             Assert.Empty(week.GetShiftsForEmployeeOn(Ann, Weekday.Monday).ToArray());

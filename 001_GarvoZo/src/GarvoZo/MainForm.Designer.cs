@@ -67,7 +67,6 @@ namespace GarvoZo
             this.lblWeek = new System.Windows.Forms.Label();
             this.lblTotalHours = new System.Windows.Forms.Label();
             this.lblContractHours = new System.Windows.Forms.Label();
-            this.lblOffProdHours = new System.Windows.Forms.Label();
             this.lblCellStatus = new System.Windows.Forms.Label();
             this.tabTemplates = new System.Windows.Forms.TabPage();
             this.pnlTemplateTools = new System.Windows.Forms.FlowLayoutPanel();
@@ -431,7 +430,6 @@ namespace GarvoZo
             this.pnlWeekInfo.Controls.Add(this.lblWeek);
             this.pnlWeekInfo.Controls.Add(this.lblTotalHours);
             this.pnlWeekInfo.Controls.Add(this.lblContractHours);
-            this.pnlWeekInfo.Controls.Add(this.lblOffProdHours);
             this.pnlWeekInfo.Dock = System.Windows.Forms.DockStyle.Top;
             this.pnlWeekInfo.Name = "pnlWeekInfo";
             this.pnlWeekInfo.TabIndex = 0;
@@ -453,12 +451,6 @@ namespace GarvoZo
             this.lblContractHours.AutoSize = true;
             this.lblContractHours.Margin = new System.Windows.Forms.Padding(3, 6, 24, 6);
             this.lblContractHours.Name = "lblContractHours";
-            // 
-            // lblOffProdHours
-            // 
-            this.lblOffProdHours.AutoSize = true;
-            this.lblOffProdHours.Margin = new System.Windows.Forms.Padding(3, 6, 24, 6);
-            this.lblOffProdHours.Name = "lblOffProdHours";
             // 
             // lblCellStatus
             // 
@@ -986,7 +978,6 @@ namespace GarvoZo
         private System.Windows.Forms.Label lblWeek;
         internal System.Windows.Forms.Label lblTotalHours;
         internal System.Windows.Forms.Label lblContractHours;
-        internal System.Windows.Forms.Label lblOffProdHours;
         internal System.Windows.Forms.Label lblCellStatus;
         internal System.Windows.Forms.TabPage tabTemplates;
         private System.Windows.Forms.FlowLayoutPanel pnlTemplateTools;

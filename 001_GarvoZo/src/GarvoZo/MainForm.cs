@@ -39,7 +39,7 @@ namespace GarvoZo
             svWeek.CellMouseDown += PopupMenuEntry.ShowContextMenu;
             svWeek.CellMouseUp += ShowCellContextMenu;
             svTemplate.Columns[0].HeaderText = Properties.Resources.DATAGRID_Header_Employee;
-            svTemplate.OnRefreshTotalHours += (_total, _contract) => lblTemplateHours.Text = Properties.Resources.LABEL_TotalHours + ": " + (_total ?? new SumOfHours()).GetTotal;
+            svTemplate.OnRefreshTotalHours += (_total, _contract) => lblTemplateHours.Text = (_total ?? new SumOfHours()).ToString();
             svTemplate.OnMustRecalculateDiscrepancies += svTemplate_OnMustRecalculateDiscrepancies;
             svTemplate.CellMouseDown += PopupMenuEntry.ShowContextMenu;
             svTemplate.CellMouseUp += ShowCellContextMenu;
@@ -638,11 +638,8 @@ namespace GarvoZo
 
         private void svWeek_OnRefreshTotalHours(SumOfHours? pTotalHours, SumOfHours? pTotalContractHours)
         {
-            SumOfHours total = pTotalHours ?? new SumOfHours();
-            lblTotalHours.Text = Properties.Resources.LABEL_TotalHours + ": " + total.OnProductivity;
-            lblOffProdHours.Text = Properties.Resources.LABEL_OffProdHours + ": " + total.OffProductivity;
-            lblContractHours.Text = pTotalContractHours == null ? string.Empty
-                : Properties.Resources.LABEL_TotalContractHours + ": " + pTotalContractHours.Value.GetTotal;
+            lblTotalHours.Text = (pTotalHours ?? new SumOfHours()).ToString();
+            lblContractHours.Text = pTotalContractHours == null ? string.Empty : pTotalContractHours.Value.ToString("contract");
         }
 
         /// <summary>

@@ -287,12 +287,12 @@ namespace GarvoZo
             // A shift is only hit by a "not before" limit when the shift starts earlier than that
             // time; starting at or after it means no clash.
             if (ForbiddenBeforeHour != null)
-                if (!(ForbiddenBeforeHour.Value > pShift.Start))
+                if (!(ForbiddenBeforeHour.Value > pShift.RealStartTime))
                     return false;
             // Likewise a "not after" limit only clashes when the shift finishes later than it.
             // With both limits set, the shift must break both to collide.
             if (ForbiddenAfterHour != null)
-                if (!(ForbiddenAfterHour.Value < pShift.Finish))
+                if (!(ForbiddenAfterHour.Value < pShift.RealFinishTime))
                     return false;
 
             return true;

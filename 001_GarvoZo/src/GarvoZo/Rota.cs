@@ -530,8 +530,8 @@ namespace GarvoZo
                 // throws on a rota built by GetEmpty.
                 return GetAllShiftsForColumn(Weekday.Monday.ToInt1())
                     .Where(_shift => _shift.opening || 
-                                     _shift.Start < this.GetWorkingHours[Weekday.Monday.ToInt0()].Open &&
-                                   !(_shift.Finish < this.GetWorkingHours[Weekday.Monday.ToInt0()].Open))
+                                     _shift.RealStartTime < this.GetWorkingHours[Weekday.Monday.ToInt0()].Open &&
+                                   !(_shift.RealFinishTime < this.GetWorkingHours[Weekday.Monday.ToInt0()].Open))
                     .Select(_shift => _shift.EmployeeID);
             }
         }
@@ -544,8 +544,8 @@ namespace GarvoZo
                 // 18:30–19:00 does not.
                 return GetAllShiftsForColumn(Weekday.Sunday.ToInt1())
                     .Where(_shift => _shift.closing
-                                  || _shift.Finish > this.GetWorkingHours[Weekday.Sunday.ToInt0()].Close &&
-                                    !(_shift.Start > this.GetWorkingHours[Weekday.Sunday.ToInt0()].Close))
+                                  || _shift.RealFinishTime > this.GetWorkingHours[Weekday.Sunday.ToInt0()].Close &&
+                                    !(_shift.RealStartTime > this.GetWorkingHours[Weekday.Sunday.ToInt0()].Close))
                     .Select(_shift => _shift.EmployeeID);
             }
         }
