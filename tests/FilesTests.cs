@@ -72,6 +72,25 @@ public class FilesTests
             Assert.Equal(db.FileName, SQLiteAccess.FileName);
             Assert.Null(Program.CurrentFile);
             Assert.Empty(Program.MRURotasFiles.GetList);
+
+            // Another staff database is opened before the rota file is refused; the status bar
+            // names it after Cancel.
+            string other = Path.Combine(db.Folder, "other.s3db");
+            SQLiteAccess.CreateDatabase(other);
+            SQLiteAccess.OpenDatabase(db.FileName);
+            using (var main = new MainForm())
+            {
+                Modal.Answer<OpenFiles>(_dialog =>
+                {
+                    _dialog.ChooseSQLFile(other, OpenFileMode.OnlyOpenExisting);
+                    _dialog.ChooseRotaFile(damaged, OpenFileMode.OnlyOpenExisting);
+                    Modal.Click("OK", _empty => Modal.Click("OK"));
+                    _dialog.AcceptButton.PerformClick();
+                    _dialog.CancelButton.PerformClick();
+                });
+                main.OpenOrCreateFiles();
+                Assert.Equal(other, main.lblFiles.Text);
+            }
         }
     }
 

@@ -9,15 +9,16 @@ using System.Windows.Forms;
 /// </summary>
 static class Modal
 {
-    public static void Answer(Action<Form> pAnswer)
+    public static Timer Answer(Action<Form> pAnswer)
     {
-        Answer<Form>(pAnswer);
+        return Answer<Form>(pAnswer);
     }
 
     /// <summary>
-    /// Answers the next modal window of the given kind, letting others be.
+    /// Answers the next modal window of the given kind, letting others be; disposing the timer
+    /// that it gives stops waiting.
     /// </summary>
-    public static void Answer<T>(Action<T> pAnswer) where T : Form
+    public static Timer Answer<T>(Action<T> pAnswer) where T : Form
     {
         var timer = new Timer { Interval = 50 };
         timer.Tick += (_sender, _e) =>
@@ -29,14 +30,15 @@ static class Modal
             pAnswer(modal);
         };
         timer.Start();
+        return timer;
     }
 
     /// <summary>
     /// Clicks the button with the given text, and keeps the box's texts.
     /// </summary>
-    public static void Click(string pButton, Action<string> pTexts = null)
+    public static Timer Click(string pButton, Action<string> pTexts = null)
     {
-        Answer(_form =>
+        return Answer(_form =>
         {
             if (pTexts != null)
                 pTexts(_form.Text + "|" + string.Join("|", _form.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)

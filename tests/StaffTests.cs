@@ -75,12 +75,10 @@ public class StaffTests
         using (var form = new AddNewEmployee())
         {
             form.txtLastName.Text = "Nobody";
-            form.txtPhone.Text = "01632 960000";
             Assert.Equal((int)FormValidationResult.Error, form.DoesValidate().Key);
             Assert.Equal(Settings.Default.LABELColour_Error, form.lblFirstName.ForeColor);
             form.txtFirstName.Text = "Some";
-            form.dtpBirthDate.Value = DateTime.Today.AddYears(-15);
-            Assert.Equal((int)FormValidationResult.Problem, form.DoesValidate().Key);
+            Assert.Equal((int)FormValidationResult.Fine, form.DoesValidate().Key);
         }
     }
 

@@ -94,6 +94,14 @@ public class WeekTests
             main.svWeek.AddNotes(1, open.Row(Bob));
             Assert.Equal("Brings the keys", week[Weekday.Monday, Bob].Notes);
 
+            // Creating another week asks once whether the modified one may be left.
+            int asked = 0;
+            System.Windows.Forms.Timer askedAgain = null;
+            Modal.Click("Yes", _texts => { asked++; askedAgain = Modal.Click("Yes", _again => asked++); });
+            Assert.NotNull(main.CreateWeek(open.Monday.AddDays(7), Template.DefaultName));
+            askedAgain.Dispose();
+            Assert.Equal(1, asked);
+
             main.SaveFile();
             Assert.Null(Program.ReadDatabase(open.RotaFile));
             Rota again = Program.CurrentFile._rotas[open.Monday];
@@ -162,6 +170,10 @@ public class WeekTests
             open.Type(1, open.Ann, "17-9");
             open.Main.svWeek.CancelEdit();
             Assert.Contains(GarvoZo.Properties.Resources.MESSAGEBOX_ERROR_Validation_NoTimeTravellers_MESSAGE, shown);
+            Modal.Click("OK", _texts => shown = _texts);
+            open.Type(1, open.Ann, "abc");
+            open.Main.svWeek.CancelEdit();
+            Assert.Contains("Error while validating: Row " + (open.Row(open.Ann) + 1) + ".", shown);
             Assert.Empty(open.Week.GetShiftsForEmployee(open.Ann));
             open.Main.Dispose();
         }

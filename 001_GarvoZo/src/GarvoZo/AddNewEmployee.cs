@@ -51,25 +51,22 @@ namespace GarvoZo
         }
 
         /// <summary>
-        /// Error for a missing name or a birth date to come, Problem for an employee under 16 or
-        /// without any phone number, else Fine; the labels of wrong fields turn the error colour.
+        /// Error for a missing first or last name, else Fine; the labels of missing names turn the
+        /// error colour.
         /// </summary>
         public KeyValuePair<int, string> DoesValidate()
         {
             FormValidationResult result = FormValidationResult.Fine;
             List<string> messages = new List<string>();
-            Action<Label, bool, FormValidationResult, string> check = (_label, _wrong, _level, _message) =>
+            Action<Label, bool, string> check = (_label, _wrong, _message) =>
             {
                 _label.ForeColor = _wrong ? Settings.Default.LABELColour_Error : SystemColors.ControlText;
                 if (!_wrong) return;
                 messages.Add(_message);
-                if (_level < result) result = _level;
+                result = FormValidationResult.Error;
             };
-            check(lblFirstName, txtFirstName.Text.Trim() == string.Empty, FormValidationResult.Error, "The first name is missing.");
-            check(lblLastName, txtLastName.Text.Trim() == string.Empty, FormValidationResult.Error, "The last name is missing.");
-            check(lblBirthDate, dtpBirthDate.Value.Date > DateTime.Today, FormValidationResult.Error, "The birth date is still to come.");
-            check(lblBirthDate, dtpBirthDate.Value.Date > DateTime.Today.AddYears(-16), FormValidationResult.Problem, "The employee is younger than 16.");
-            check(lblPhone, txtPhone.Text.Trim() == string.Empty && txtMobile.Text.Trim() == string.Empty, FormValidationResult.Problem, "There is no phone number.");
+            check(lblFirstName, txtFirstName.Text.Trim() == string.Empty, "The first name is missing.");
+            check(lblLastName, txtLastName.Text.Trim() == string.Empty, "The last name is missing.");
             return new KeyValuePair<int, string>((int)result, string.Join(Environment.NewLine, messages.ToArray()));
         }
 
@@ -123,10 +120,6 @@ namespace GarvoZo
                 MessageBox.Show(validation.Value, Properties.Resources.MESSAGEBOX_ERROR_ValidationError_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            if (validation.Key == (int)FormValidationResult.Problem &&
-                MessageBox.Show(validation.Value + Environment.NewLine + Environment.NewLine + "Save anyway?", Properties.Resources.MESSAGEBOX_QUESTION_FormValidationResultPROBLEM_CAPTION,
-                    MessageBoxButtons.YesNo, MessageBoxIcon.Warning) != DialogResult.Yes)
-                return;
             Save();
             DialogResult = DialogResult.OK;
         }

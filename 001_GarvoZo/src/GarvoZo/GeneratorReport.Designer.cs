@@ -61,6 +61,8 @@ namespace GarvoZo
             this.dgvKeyFlow.RowHeadersVisible = false;
             this.dgvKeyFlow.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             this.dgvKeyFlow.AutoSizeRowsMode = System.Windows.Forms.DataGridViewAutoSizeRowsMode.AllCells;
+            this.dgvKeyFlow.DefaultCellStyle.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
+            this.dgvKeyFlow.RowTemplate.Height = 34;
             // 
             // btnOK
             // 

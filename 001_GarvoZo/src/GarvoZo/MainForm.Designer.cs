@@ -951,7 +951,7 @@ namespace GarvoZo
         private System.Windows.Forms.ToolStripMenuItem mnuAbout;
         private System.Windows.Forms.StatusStrip staMain;
         private System.Windows.Forms.ToolStripStatusLabel lblSaved;
-        private System.Windows.Forms.ToolStripStatusLabel lblFiles;
+        internal System.Windows.Forms.ToolStripStatusLabel lblFiles;
         internal System.Windows.Forms.TabControl tabMain;
         private System.Windows.Forms.ToolStripMenuItem mnuWeek;
         internal System.Windows.Forms.ToolStripMenuItem mnuDayStatus;

@@ -143,6 +143,8 @@ namespace GarvoZo
             Program.OpenFilesForm = new OpenFiles(new OpenFileFormMode(OpenFileMode.CreateOrOpen, rotas));
             if (Program.OpenFilesForm.ShowDialog(this) == DialogResult.OK)
                 FilesOpened();
+            else
+                UpdateFileState();
             Program.OpenFilesForm.Dispose();
         }
 
@@ -568,6 +570,7 @@ namespace GarvoZo
         internal Rota CreateWeek(DateTime pMonday, string pTemplateName)
         {
             if (!LeaveWeek()) return null;
+            CloseWeek();
             Rota rota = new Rota(pMonday, Program.CurrentFile._templates[pTemplateName]);
             Program.CurrentFile.AddRota(rota);
             if (Calendar != null)

@@ -737,7 +737,7 @@ namespace GarvoZo
                 if (_shiftsToAdd == null || _shiftsToAdd.Count == 0)
                 {
                     e.Cancel = true; 
-                    MessageBox.Show(Properties.Resources.MESSAGEBOX_ERROR_Validation_UnspecifiedError_MESSAGE,
+                    MessageBox.Show(string.Format(Properties.Resources.MESSAGEBOX_ERROR_Validation_UnspecifiedError_MESSAGE, row + 1),
                                    Properties.Resources.MESSAGEBOX_ERROR_Validation_UnspecifiedError_CAPTION,
                                    MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
@@ -758,7 +758,7 @@ namespace GarvoZo
                     if (Shift.doOverlap(_shiftsToAdd.ToArray()))
                     {
                         e.Cancel = true;
-                        MessageBox.Show(Properties.Resources.MESSAGEBOX_ERROR_Validation_ShiftsCannotOverlap_MESSAGE,
+                        MessageBox.Show(string.Format(Properties.Resources.MESSAGEBOX_ERROR_Validation_ShiftsCannotOverlap_MESSAGE, row + 1),
                         Properties.Resources.MESSAGEBOX_ERROR_Validation_ShiftsCannotOverlap_CAPTION,
                         MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
