@@ -85,6 +85,51 @@ public class GeneratorTests
         }
     }
 
+    /// <summary>
+    /// Shifts 0 and 1 do not meet, shift 2 meets both and shift 3 meets shift 0; candidate 0 may
+    /// work shifts 0 to 2, candidate 1 shifts 2 and 3.
+    /// </summary>
+    static Solution OneDay()
+    {
+        int[][] candidates = { new[] { 0 }, new[] { 0 }, new[] { 0, 1 }, new[] { 1 } };
+        int[][] overlaps = { new[] { 2, 3 }, new[] { 2 }, new[] { 0, 1 }, new[] { 0 } };
+        var solution = new Solution(new Parameters()) { shift_emp = new bool[4, 2], openers = new bool[7, 2], closers = new bool[7, 2] };
+        solution.Candidates = Enumerable.Range(0, 2).Select(_id => new Candidate { ID = _id, contractHrs = 40, days = new bool[7], revisits = new bool[7], fullDays = new bool[7] }).ToArray();
+        solution.Shifts = Enumerable.Range(0, 4).Select(_id => new Generator.Shift { ID = _id, chosen = -1, length = 16, FromTo = new ShiftStub(), candidates = candidates[_id], candidates_left = candidates[_id].Length, MyOverlaps = overlaps[_id] }).ToArray();
+        foreach (var shift in solution.Shifts)
+            foreach (int candidate in shift.candidates) solution[shift.ID, candidate] = true;
+        return solution;
+    }
+
+    [Fact]
+    public void TakingAShiftOffRevivesOnlyWhatPuttingItOnStruckOff()
+    {
+        Solution solution = OneDay();
+        EngineAddRemoveShifts.putShiftOn(solution, 0, 0);
+        EngineAddRemoveShifts.putShiftOn(solution, 1, 0);
+        EngineAddRemoveShifts.takeShiftOff(solution, 0, 0);
+        // Shift 1, still held, clashes with shift 2; shift 3 was never open to candidate 0.
+        Assert.False(solution[2, 0]);
+        Assert.Equal(1, solution.Shifts[2].candidates_left);
+        Assert.False(solution[3, 0]);
+        Assert.Equal(1, solution.Shifts[3].candidates_left);
+        EngineAddRemoveShifts.takeShiftOff(solution, 1, 0);
+        Assert.True(solution[2, 0]);
+        Assert.Equal(2, solution.Shifts[2].candidates_left);
+    }
+
+    [Fact]
+    public void ThePenaltyOfABigStaffIsNotCutShort()
+    {
+        Penalties.SetParameters(new Parameters());
+        Penalties.PreparePenaltyCharts();
+        var solution = new Solution(new Parameters());
+        solution.Candidates = Enumerable.Range(0, 30).Select(_id => new Candidate { ID = _id, contractHrs = 40, days = new bool[7], revisits = new bool[7], fullDays = new bool[7] }).ToArray();
+        Report report;
+        solution.ComputePenalty(false, out report);
+        Assert.True(solution.penalty > short.MaxValue);
+    }
+
     [Fact]
     public void AWeekWithNobodyEmployedFails()
     {

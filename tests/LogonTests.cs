@@ -12,5 +12,6 @@ public class LogonTests
             Assert.False(logon.TryLogon("admin", "wrong password"));
         }
         Assert.Null(Program.Logged);
+        Assert.NotEqual(User.ComputeHash("café"), User.ComputeHash("cafè"));
     }
 }

@@ -120,6 +120,7 @@ public class StaffTests
             Control(form, "cbxNotOnVisa").SelectedValue = ann;
             Control<Button>(form, "btnPutOn").PerformClick();
             Assert.Equal(ann, SQLiteAccess.EmployeesOnVisa(true).Single().Key);
+            Assert.False(Control<Button>(form, "btnPutOn").Enabled);
             Control(form, "lbxOnVisa").SelectedValue = ann;
             Control<Button>(form, "btnTakeOff").PerformClick();
             Assert.Empty(SQLiteAccess.EmployeesOnVisa(true));

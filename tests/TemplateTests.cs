@@ -79,6 +79,13 @@ public class TemplateTests
                 Assert.Equal(2, again.GetAllShifts.Count());
                 Assert.Equal(72, again.WorkingHours[0].Close.Time);
                 Assert.Equal(36, Program.CurrentFile._rotas.Values.Single().GetWorkingHours[0].Open.Time);
+
+                main.ShowTemplate(again);
+                PopupMenuEntry.ShowContextMenu(main.svTemplate, new DataGridViewCellMouseEventArgs(1, 0, 5, 5, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0)));
+                Modal.Click("Yes");
+                main.svTemplate[1, 0].ContextMenuStrip.Items.Cast<ToolStripItem>().Single(_item => _item.Text == "Remove row").PerformClick();
+                Assert.Empty(again.GetAllRows);
+                Assert.Equal(0, main.svTemplate.RowCount);
             }
         }
     }

@@ -140,6 +140,17 @@ public class WeekTests
     }
 
     [Fact]
+    public void ThePairingChartHoldsEveryOrderedPickOnce()
+    {
+        Permutator.Generate(6, 3);
+        Assert.Equal(120, Permutator.PermutationsChart.Select(_row => string.Join(",", _row)).Distinct().Count());
+        Assert.All(Permutator.PermutationsChart, _row => Assert.Equal(new[] { 0, 1, 2 }, _row.Where(_pick => _pick >= 0).OrderBy(_pick => _pick)));
+        Permutator.Generate(12, 2);
+        Assert.Equal(132, Permutator.PermutationsChart.Count);
+        Assert.Throws<TooBigSetsPermutatorException>(() => Permutator.Generate(10, 9));
+    }
+
+    [Fact]
     public void TheCalendarTellsWhoIsAway()
     {
         using (var db = new TestDatabase())

@@ -248,7 +248,7 @@ internal sealed class Settings : global::System.Configuration.ApplicationSetting
         }
     }
 
-    [global::System.Configuration.DefaultSettingValueAttribute("0,250,500,750,100,1250,1600,2000")]
+    [global::System.Configuration.DefaultSettingValueAttribute("0,250,500,750,1000,1250,1600,2000")]
     [global::System.Configuration.ApplicationScopedSettingAttribute()]
     [System.Diagnostics.DebuggerNonUserCodeAttribute()]
     public string ENGINEPENALTIES_keyflowPenalties

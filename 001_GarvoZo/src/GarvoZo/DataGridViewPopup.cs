@@ -119,8 +119,9 @@ namespace GarvoZo
             //draw from top or bottom
             bool fitsTopSide = formRectangle.Y >= 0;
             bool fitsBottomSide = formRectangle.Bottom <= Screen.PrimaryScreen.WorkingArea.Height;
-            // The right side is used only when preferred and when it fits; otherwise the form goes
-            // left if that fits, and when neither fits the form keeps its current Left.
+            // The right side is used first when preferred and when it fits; otherwise the form goes
+            // left if that fits, else right if that fits, and when neither fits the form keeps
+            // its current Left.
             if (this.RightSidePreferred & fitsRightSide)
             {
                 //set the form top left point to the bottom right point of the cell
@@ -131,6 +132,8 @@ namespace GarvoZo
                 //cell to the left
                 pForm.Left = formRectangle.Left + pMargin;
             }
+            else if (fitsRightSide)
+                pForm.Left = cellRectangle.Right - pMargin;
 
             // Below the cell is tried first whatever BottomPreferred says; when neither above nor
             // below fits, the form keeps its current Top.

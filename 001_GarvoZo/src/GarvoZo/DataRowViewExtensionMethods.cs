@@ -31,9 +31,8 @@ namespace GarvoZo
             // Add time status
             List<string> statuses = new List<string>();
             bool s = start <= DateTime.Now;
-            // The end is compared with the current time of day, so a holiday ending today counts
-            // as finished once that midnight has passed.
-            bool e = end < DateTime.Now;
+            // The end day is included, so a holiday ending today counts as finished from tomorrow.
+            bool e = end < DateTime.Today;
             // -1 means finished, 0 means in progress and 1 means ahead; this value is also stored
             // in the tag, so grouping by time status depends on it.
             int timeStatus = s ? ( e ? -1 : 0 ) : 1;

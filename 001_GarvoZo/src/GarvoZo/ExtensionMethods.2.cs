@@ -271,7 +271,7 @@ namespace GarvoZo
             List<string> status = new List<string>();
             // -1 means already ended, 0 means under way now, 1 means not yet started; the value is
             // also kept in the tag's timeStatus.
-            int time = (start <= DateTime.Now) ? (end < DateTime.Now ? -1 : 0) : 1;
+            int time = (start <= DateTime.Now) ? (end < DateTime.Today ? -1 : 0) : 1;
             if (time == -1)
             {
                 status.Add("finished");
@@ -436,11 +436,11 @@ namespace GarvoZo
                 if (row.ItemArray[9] != DBNull.Value)
                     if (row.ItemArray[9].GetType() != typeof(bool))
                         return false;
-                if (row.ItemArray[0] != DBNull.Value)
-                    if (row.ItemArray[0].GetType() != typeof(string))
+                if (row.ItemArray[10] != DBNull.Value)
+                    if (row.ItemArray[10].GetType() != typeof(string))
                         return false;
-                if (row.ItemArray[0] != DBNull.Value)
-                    if (row.ItemArray[0].GetType() != typeof(string))
+                if (row.ItemArray[11] != DBNull.Value)
+                    if (row.ItemArray[11].GetType() != typeof(string))
                         return false;
                 return true;
             }

@@ -171,7 +171,7 @@ namespace GarvoZo
                 return;
             }
 
-            Cell target = sheet[Tag][getColumn];
+            Cell target = sheet[(long)((ToolStripMenuItem)sender).Tag][getColumn];
             // Non-editable target cells silently ignore the reassignment.
             if (!target.IsEditable)
                 return;
@@ -479,10 +479,9 @@ namespace GarvoZo
         /// <returns>An int, &lt; 1 ... 53 &gt;</returns>
         public static int WeekOfYear(this DateTime pMonday)
         {
-            // FirstFourDayWeek with Monday as the first day gives ISO-like numbers, but
-            // GregorianCalendar can report 53 for late December dates that ISO places in week 1 of
-            // the next year.
-            return new GregorianCalendar().GetWeekOfYear(pMonday, CalendarWeekRule.FirstFourDayWeek, DayOfWeek.Monday);
+            // The week's Thursday decides its year, as in ISO; FirstFourDayWeek alone can report 53
+            // for late December days that ISO places in week 1 of the next year.
+            return new GregorianCalendar().GetWeekOfYear(pMonday.MondayOfThatWeek().AddDays(3), CalendarWeekRule.FirstFourDayWeek, DayOfWeek.Monday);
         }
 
         /// <summary>

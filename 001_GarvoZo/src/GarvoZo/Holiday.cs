@@ -82,10 +82,9 @@ namespace GarvoZo
             result.SubItems.Add((type).ToShortString());
 
             List<string> states = new List<string>();
-            // Compared with the current moment rather than the date, so a holiday ending today at
-            // midnight counts as finished.
+            // The end day is included, so a holiday ending today counts as finished from tomorrow.
             int timeStatus = startDate <= DateTime.Now
-                ? (endDate < DateTime.Now ? -1 : 0) 
+                ? (endDate < DateTime.Today ? -1 : 0) 
                 :1;
             if (timeStatus == -1) states.Add("finished");
             if (timeStatus == 0) states.Add("in progress");

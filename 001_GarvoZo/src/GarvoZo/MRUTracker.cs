@@ -121,12 +121,13 @@ namespace GarvoZo
                 //not existing, failsafe
                 if ((string.IsNullOrEmpty(File)) || (!System.IO.File.Exists(File)))
                 {
-                    return;
+                    break;
                 }
                 // Not saved while loading, since the list is being rebuilt from the registry
                 // itself.
                 AddEntry(File, true, false);
             }
+            r.Close();
         }
 
         internal void SaveList()
@@ -146,12 +147,13 @@ namespace GarvoZo
             {
                 r.SetValue(FileCode(i), _list[i]);
             }
+            r.Close();
         }
         internal static void ClearRegistry()
         {
             // Removes the whole company key, so every product and MRU list stored under that
             // company name is lost, not only this tracker's.
-            Registry.CurrentUser.DeleteSubKeyTree(@"Software\" + Application.CompanyName.Trim());
+            Registry.CurrentUser.DeleteSubKeyTree(@"Software\" + Application.CompanyName.Trim(), false);
         }
     }
 }

@@ -96,12 +96,11 @@ namespace GarvoZo
                 _howTallColumns[_smallerSetSize - 2] = _biggerSetSize - _smallerSetSize + 1;
             }
 
-            // When both sizes are equal the second-to-last height is 1, so the factorials start
-            // one step lower. For 3 of 3 the heights are [2, 1, 1].
-            int fact = _biggerSetSize == _smallerSetSize ? 2 : 3;
+            // Each height is the number of ways to fill the later positions, so for 3 of 3 the
+            // heights are [2, 1, 1] and for 6 of 3 they are [20, 4, 1].
             for (int i = _smallerSetSize - 3; i > -1; --i)
             {
-                _howTallColumns[i] = Factorial(fact++);
+                _howTallColumns[i] = Subfactorial(_biggerSetSize - _smallerSetSize + 1, _biggerSetSize - i - 1);
             }
         }
 
@@ -178,7 +177,7 @@ namespace GarvoZo
                 Debugger.Break();
                 throw new ArgumentException();
             }
-            if (Subfactorial(pSmallerSetSize, pBiggerSetSize) >
+            if (NumberOfPermutations(pBiggerSetSize, pSmallerSetSize) >
                 GarvoZo.Settings.Default.MaximumAllowedPermutationsForDiscrepancy)
             {
                 throw new TooBigSetsPermutatorException();

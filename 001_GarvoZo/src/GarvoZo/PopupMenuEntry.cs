@@ -98,7 +98,7 @@ namespace GarvoZo
             
             if (e.Button != MouseButtons.Right) return;
             int indexR = e.RowIndex; if (indexR == -1) return; 
-            int indexC = e.ColumnIndex;
+            int indexC = e.ColumnIndex; if (indexC == -1) return;
             Cell n = o.Underlying(indexC, indexR);
             if (o.refill is Rota)
                 o.PopupLayout.Bind(o.refillRota, o, n, indexR);

@@ -73,7 +73,7 @@ namespace GarvoZo
                 // A passed end date takes priority, so an expired request shows as passed even
                 // while still pending.
                 if (endDate != null)
-                    if (endDate.Value < DateTime.Now)
+                    if (endDate.Value < DateTime.Today)
                         return Resources.RequestStatus_Passed;
                 if (Pending)
                     return Resources.STATUS_Pending;

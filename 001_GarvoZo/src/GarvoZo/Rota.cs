@@ -407,7 +407,7 @@ namespace GarvoZo
                     // 2, nothing is yielded.
                     if (tables_to_be_checked_against.Contains(1) && foo.HolidayStatuses.Key[i]) continue;
 
-                    var asp = GetShiftsForEmployee(pEmp);
+                    var asp = GetShiftsForEmployeeOn(pEmp, (Weekday)i);
                     if (!tables_to_be_checked_against.Contains(2)) continue;
 
                     foreach (Shift _Candidate in asp)

@@ -103,13 +103,12 @@ namespace GarvoZo
         }
 
         /// <summary>
-        /// Hashes both fields, including the unused one; Equals only looks at the active field.
+        /// Hashes the active field only, as Equals compares it alone.
         /// </summary>
         public override int GetHashCode()
         {
             int result = MyType.GetHashCode();
-            result = (result * 397) ^ _guidValue.GetHashCode();
-            result = (result * 397) ^ _int64Value.GetHashCode();
+            result = (result * 397) ^ (MyType == RowTagType.guid ? _guidValue.GetHashCode() : _int64Value.GetHashCode());
             return result;
         }
         public RowTag(Guid guid)

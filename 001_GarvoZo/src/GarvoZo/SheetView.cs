@@ -870,8 +870,6 @@ namespace GarvoZo
         {
             base.OnCellDoubleClick(e);
 
-            Cell hovered = Underlying(e.ColumnIndex, e.RowIndex);
-
             // Autosize columns automatically on double click
             if (e.RowIndex == -1)
             {
@@ -879,8 +877,10 @@ namespace GarvoZo
                 return;
             }
 
-            // Don't add notes to role column
-            if (e.ColumnIndex == 0 && Mode == SheetType.Template) return;
+            // Don't add notes to role column, nor to a row header
+            if (e.ColumnIndex == 0 && Mode == SheetType.Template || e.ColumnIndex == -1) return;
+
+            Cell hovered = Underlying(e.ColumnIndex, e.RowIndex);
 
             if (!_areWeEditing && hovered.IsEditable)
             {
@@ -1074,7 +1074,7 @@ namespace GarvoZo
                                where row.Tag.Equals(tag)
                                select row;
 
-            foreach (DataGridViewRow row in matchingrows) { Rows.Remove(row); }
+            foreach (DataGridViewRow row in matchingrows.ToList()) { Rows.Remove(row); }
 
             if (!Bound) return;
 

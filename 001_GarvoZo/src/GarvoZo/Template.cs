@@ -68,6 +68,7 @@ namespace GarvoZo
             {
                 row = this[guid];
                 Cells.Remove(row);
+                Modified = true;
             }
         }
 

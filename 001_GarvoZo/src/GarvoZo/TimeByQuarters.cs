@@ -106,9 +106,7 @@ namespace GarvoZo
                     hour = int.Parse(s);
                     minutes = 0;
                 }
-                // A minute value of 60 passes this check and becomes a fourth quarter, so "9:60"
-                // parses as 10:00.
-                if(hour > 23 || minutes > 60)
+                if(hour > 23 || minutes > 59 || hour < 0 || minutes < 0)
                 { 
                     throw new Exception();
                 }

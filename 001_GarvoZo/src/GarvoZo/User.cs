@@ -31,7 +31,7 @@ namespace GarvoZo
 
         public static byte[] ComputeHash(string password)
         {
-            byte[] pass_bytes = Encoding.ASCII.GetBytes(password);
+            byte[] pass_bytes = Encoding.UTF8.GetBytes(password);
             return new MD5CryptoServiceProvider().ComputeHash(pass_bytes);
         }
 

@@ -177,6 +177,8 @@ namespace GarvoZo
 			cbxNotOnVisa.DataSource = SQLiteAccess.EmployeesOnVisa(false);
 			cbxNotOnVisa.DisplayMember = "Value";
 			cbxNotOnVisa.ValueMember = "Key";
+			btnTakeOff.Enabled = SelectedOnVisa >= 0;
+			btnPutOn.Enabled = SelectedOffVisa >= 0;
 		}
 
 		private void btnDone_Click(object sender, EventArgs e)

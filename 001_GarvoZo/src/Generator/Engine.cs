@@ -190,7 +190,7 @@ namespace Generator
             if (innerShifts[0].NoCandidates)
                 return -1;
 
-            SortedList<short, int> sl = new SortedList<short, int>();
+            SortedList<int, int> sl = new SortedList<int, int>();
 
             //for all candidates put them into a sorted list
             foreach (int candidate in innerShifts[0].candidates)
@@ -200,15 +200,15 @@ namespace Generator
                 if (!(currentData[innerShifts[0].ID, candidate]))
                     continue;
 
-                short punish = 0;
+                int punish = 0;
 
                 // In test mode every penalty is zero, so candidates are tried in the order they
                 // are listed.
                 if (!testMode)
                 {
-                    punish += (short)Penalties.difPenaltyHours(currentData.Candidates[candidate].hours, currentData.Candidates[candidate].contractHrs, innerShifts[0].length);
-                    punish += (short)Penalties.difPenaltyFullShiftsInArow(currentData.Candidates[candidate].fullDays, (byte)innerShifts[0].day);
-                    punish += (short)Penalties.difPenaltyWeekend(currentData.Candidates[candidate].days, 7, (byte)innerShifts[0].day);
+                    punish += Penalties.difPenaltyHours(currentData.Candidates[candidate].hours, currentData.Candidates[candidate].contractHrs, innerShifts[0].length);
+                    punish += Penalties.difPenaltyFullShiftsInArow(currentData.Candidates[candidate].fullDays, (byte)innerShifts[0].day);
+                    punish += Penalties.difPenaltyWeekend(currentData.Candidates[candidate].days, 7, (byte)innerShifts[0].day);
                 }
 
                 // SortedList keys must be unique, so equal penalties are pushed up by one; two

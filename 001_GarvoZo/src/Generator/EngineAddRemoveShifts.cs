@@ -56,8 +56,9 @@ namespace Generator
             int overlappingShift;
             bool shiftCanBeRevived;
             int otherShiftAlsoClashingWithThisShift;
-            // Each overlapping shift had this employee struck off when this shift was put on; here
-            // the employee is restored unless another of their shifts still clashes with it.
+            // Each overlapping shift that had this employee as a candidate had them struck off when
+            // this shift was put on; here the employee is restored unless another of their shifts
+            // still clashes with it.
             foreach (int i in solution.Shifts[shiftID].MyOverlaps)
             {
                 overlappingShift = i;
@@ -69,14 +70,15 @@ namespace Generator
                     foreach (int j in solution.Shifts[overlappingShift].MyOverlaps)
                     {
                         otherShiftAlsoClashingWithThisShift = j;
-                        if (doesWorkAnyOverlappingShift(solution, empID, otherShiftAlsoClashingWithThisShift, overlappingShift))
+                        // Another shift they still hold clashes with the overlapping shift.
+                        if (otherShiftAlsoClashingWithThisShift != shiftID && solution.Shifts[otherShiftAlsoClashingWithThisShift].chosen == empID)
                         {
                             shiftCanBeRevived = false;
                             break; // from the foreach loop controlling "otherShiftAlsoClashingWithThisShift"
                         }
                     }
                 }
-                if (shiftCanBeRevived)
+                if (shiftCanBeRevived && Array.IndexOf(solution.Shifts[overlappingShift].candidates, empID) >= 0)
                 {
                     // Revive the shift.
                     solution.Shifts[overlappingShift].candidates_left++;

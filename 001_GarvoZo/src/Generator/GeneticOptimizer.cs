@@ -293,9 +293,7 @@ namespace Generator
                 else
                 {
                     _parameters.iterationByiteration.Append("new champion = " + _geneticPool[0].penalty.ToString());
-                    // TimeSpan.Seconds is only the seconds part (0-59), not the total elapsed
-                    // seconds.
-                    _parameters.iterationByiteration.AppendLine(" after " + (iteration + 1).ToString() + " iterations or " + (DateTime.Now - start).Seconds.ToString() + " secs");
+                    _parameters.iterationByiteration.AppendLine(" after " + (iteration + 1).ToString() + " iterations or " + ((int)(DateTime.Now - start).TotalSeconds).ToString() + " secs");
                     // Zero doubles as "not yet set", so a first champion with a penalty of exactly
                     // 0 is not recorded here and a later one can take its place.
                     if (_parameters.firstChampionPenalty == 0) _parameters.firstChampionPenalty = _geneticPool[0].penalty;

@@ -376,7 +376,7 @@ namespace Generator
         public static int difPenaltyHours(int hours, int contract, int shiftLength)
         {
             double temp = (penaltyHours(hours + shiftLength, contract) - penaltyHours(hours, contract));
-            return (short)temp;
+            return (int)temp;
         }
 
         /// <summary>

@@ -140,7 +140,7 @@ namespace Generator
                 }
             }
             #region finish pen
-            penalty = Convert.ToInt16(result);
+            penalty = Convert.ToInt32(result);
             if (Penalties.Parameters.KeyFlowOptimizationOn)
                 penalty = penalty + Penalties.keyflowPenalties[(parameters.ConsiderPreviousWeek ? 7 : 6) - keyflowValue] * Candidates.Length;
             if (!pIsReportRequested) return;

@@ -176,7 +176,7 @@ namespace Generator
         {
             var s = new StringBuilder();
             s.AppendLine(Environment.NewLine + "SETTINGS:");
-            s.AppendLine("pool size = " + halfPoolSize);
+            s.AppendLine("pool size = " + poolSize);
             s.AppendLine("iterations = " + iterations);
             s.AppendLine("mutate below: " + applyMutationFrom);
             s.AppendLine("replace algorithm: " + debRepopulationType);
