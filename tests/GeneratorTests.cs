@@ -93,7 +93,7 @@ public class GeneratorTests
     {
         int[][] candidates = { new[] { 0 }, new[] { 0 }, new[] { 0, 1 }, new[] { 1 } };
         int[][] overlaps = { new[] { 2, 3 }, new[] { 2 }, new[] { 0, 1 }, new[] { 0 } };
-        var solution = new Solution(new Parameters()) { shift_emp = new bool[4, 2], openers = new bool[7, 2], closers = new bool[7, 2] };
+        var solution = new Solution(new Parameters()) { shift_emp = new bool[4, 2] };
         solution.Candidates = Enumerable.Range(0, 2).Select(_id => new Candidate { ID = _id, contractHrs = 40, days = new bool[7], revisits = new bool[7], fullDays = new bool[7] }).ToArray();
         solution.Shifts = Enumerable.Range(0, 4).Select(_id => new Generator.Shift { ID = _id, chosen = -1, length = 16, FromTo = new ShiftStub(), candidates = candidates[_id], candidates_left = candidates[_id].Length, MyOverlaps = overlaps[_id] }).ToArray();
         foreach (var shift in solution.Shifts)

@@ -57,14 +57,6 @@ namespace GarvoZo
         }
 
         /// <summary>
-        /// Starts at 2 because factors 0 and 1 do not change the product.
-        /// </summary>
-        private static Int64 Factorial(int pOfWhat)
-        {
-            return Subfactorial(2, pOfWhat);
-        }
-
-        /// <summary>
         /// Multiplies pFrom through pUntil inclusive. For example, 3..5 gives 60.
         /// </summary>
         private static Int64 Subfactorial(int pFrom, int pUntil)

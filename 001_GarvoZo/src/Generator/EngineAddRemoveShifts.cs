@@ -55,7 +55,6 @@ namespace Generator
             //Revive the shift for all of its previously clashing shifts.
             int overlappingShift;
             bool shiftCanBeRevived;
-            int otherShiftAlsoClashingWithThisShift;
             // Each overlapping shift that had this employee as a candidate had them struck off when
             // this shift was put on; here the employee is restored unless another of their shifts
             // still clashes with it.
@@ -66,18 +65,7 @@ namespace Generator
 
                 // If the employee was revisiting the day, we must first determine whether they still work anything else that day.
                 if (revisit)
-                {
-                    foreach (int j in solution.Shifts[overlappingShift].MyOverlaps)
-                    {
-                        otherShiftAlsoClashingWithThisShift = j;
-                        // Another shift they still hold clashes with the overlapping shift.
-                        if (otherShiftAlsoClashingWithThisShift != shiftID && solution.Shifts[otherShiftAlsoClashingWithThisShift].chosen == empID)
-                        {
-                            shiftCanBeRevived = false;
-                            break; // from the foreach loop controlling "otherShiftAlsoClashingWithThisShift"
-                        }
-                    }
-                }
+                    shiftCanBeRevived = !doesWorkAnyOverlappingShift(solution, empID, overlappingShift, shiftID);
                 if (shiftCanBeRevived && Array.IndexOf(solution.Shifts[overlappingShift].candidates, empID) >= 0)
                 {
                     // Revive the shift.
