@@ -12,17 +12,4 @@ namespace GarvoZo
         guid,
         all
     }
-
-    public enum SheetType
-    {
-        Rota,
-        Template
-    }
-
-    public enum RelativePosition
-    {
-        Previous,
-        This,
-        Next
-    }
 }

@@ -1,0 +1,9 @@
+namespace GarvoZo
+{
+    public enum RelativePosition
+    {
+        Previous,
+        This,
+        Next
+    }
+}

@@ -1,0 +1,8 @@
+namespace GarvoZo
+{
+    public enum SheetType
+    {
+        Rota,
+        Template
+    }
+}
