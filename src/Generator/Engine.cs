@@ -268,7 +268,7 @@ namespace Generator
 
             // Candidate indexes follow the order of getWorkers, and the same order fills
             // Candidates and the ID counter.
-            int candidatesCount = (from emp in _rota.Employees.getWorkers select emp).Count();
+            int candidatesCount = _rota.Employees.getWorkers.Count();
 
 
             solution.Candidates = new Candidate[candidatesCount];
@@ -374,7 +374,7 @@ namespace Generator
                 {
                     for (int a = 0; a < array.Length; a++)
                         for (int b = a + 1; b < array.Length; b++)
-                            if (a != b) if (GarvoZo.Shift.doOverlap(new GarvoZo.Shift[]{array[a].Key, array[b].Key}))
+                            if (GarvoZo.Shift.doOverlap(new GarvoZo.Shift[]{array[a].Key, array[b].Key}))
                                 {
                                     // Shift is edited through a local copy and written back to the
                                     // array, so the new overlap list is kept even if Shift is a

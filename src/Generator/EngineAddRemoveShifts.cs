@@ -11,11 +11,6 @@ namespace Generator
         /// </summary>
         internal static void takeShiftOff(Solution solution, int shiftID, int empID)
         {
-            #region Backup
-            string shiftname = solution.Shifts[shiftID].deb_name;
-            string empname = solution.Candidates[empID].debName;
-            #endregion
-
             if (solution.shift_emp[shiftID, empID]) throw new ApplicationException("takeShiftOff - employee " + empID + " doesn't do shift " + shiftID);
             solution.shift_emp[shiftID, empID] = true;
 
@@ -53,15 +48,12 @@ namespace Generator
             else throw new ApplicationException("takeShiftOff - day is 0 already");
 
             //Revive the shift for all of its previously clashing shifts.
-            int overlappingShift;
-            bool shiftCanBeRevived;
             // Each overlapping shift that had this employee as a candidate had them struck off when
             // this shift was put on; here the employee is restored unless another of their shifts
             // still clashes with it.
-            foreach (int i in solution.Shifts[shiftID].MyOverlaps)
+            foreach (int overlappingShift in solution.Shifts[shiftID].MyOverlaps)
             {
-                overlappingShift = i;
-                shiftCanBeRevived = true;
+                bool shiftCanBeRevived = true;
 
                 // If the employee was revisiting the day, we must first determine whether they still work anything else that day.
                 if (revisit)
@@ -80,10 +72,6 @@ namespace Generator
         // Increment openings and closings count, and full days as appropriate.
         internal static void putShiftOn(Solution solution, int shiftID, int empID)
         {
-            #region Backup
-            string shiftname = solution.Shifts[shiftID].deb_name;
-            string empname = solution.Candidates[empID].debName;
-            #endregion
             solution[shiftID, empID] = false;
 
             solution.Shifts[shiftID].chosen = empID;
@@ -98,10 +86,8 @@ namespace Generator
 
             solution.Candidates[empID].hours += solution.Shifts[shiftID].length;
 
-            int otherShiftClashing;
-            foreach (int shift_id in solution.Shifts[shiftID].MyOverlaps)
+            foreach (int otherShiftClashing in solution.Shifts[shiftID].MyOverlaps)
             {
-                otherShiftClashing = shift_id;
                 // Only decrements candidates_left for shifts where this employee was still a
                 // candidate, so the count is never reduced twice.
                 if (solution[otherShiftClashing, empID])
@@ -133,11 +119,8 @@ namespace Generator
         internal static bool doesWorkAnyOverlappingShift(Solution solution, int who, int whatShift, int shiftToDrop)
         {
             Shift shift = solution.Shifts[whatShift];
-            Candidate candidate = solution.Candidates[who];
-            int otherShiftAlsoClashingWithThisShift;
-            foreach (int k in shift.MyOverlaps)
+            foreach (int otherShiftAlsoClashingWithThisShift in shift.MyOverlaps)
             {
-                otherShiftAlsoClashingWithThisShift = k;
                 if(otherShiftAlsoClashingWithThisShift == shiftToDrop) continue;
                 // If there's a clash with the overlapping shift I'm trying to revive, then the shift shouldn't be revived.
                 if (solution.Shifts[otherShiftAlsoClashingWithThisShift].chosen == who) return true;

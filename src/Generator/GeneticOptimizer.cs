@@ -139,8 +139,7 @@ namespace Generator
                 id2 = randomShift();
             }
 
-            bool result = Swappable(solution, id1, id2);
-            if (!result)
+            if (!Swappable(solution, id1, id2))
             {
                 return false;
             }
@@ -176,8 +175,7 @@ namespace Generator
             }
 
 
-            bool result = movable(solution,  shiftid, employeeid);
-            if (!result)
+            if (!movable(solution, shiftid, employeeid))
             {
                 return false;
             }
@@ -205,13 +203,13 @@ namespace Generator
             for (int tempminus = 0; tempminus < _temperature; tempminus++)
             {
                 
-                for (int attemptsounter = 0; attemptsounter < _parameters.swapAttemptsIn1Go; attemptsounter++)
+                for (int attemptsCounter = 0; attemptsCounter < _parameters.swapAttemptsIn1Go; attemptsCounter++)
                 {
                     bool swapped = TrySwap(solution);
                     if (swapped) swapCount++; 
                 }
                 
-                for (int attemptsounter = 0; attemptsounter < _parameters.reassignAttemptsIn1Go; attemptsounter++)
+                for (int attemptsCounter = 0; attemptsCounter < _parameters.reassignAttemptsIn1Go; attemptsCounter++)
                 {
                     bool reassigned = TryReassign(solution);
                     if (reassigned) reassignCount++;
@@ -287,10 +285,7 @@ namespace Generator
 
                 //check results
                 //best gene anthing better than originally provided?
-                if (_geneticPool[0].penalty >= champsPenaltyRightNow)
-                {//do nothing, skip it
-                }
-                else
+                if (_geneticPool[0].penalty < champsPenaltyRightNow)
                 {
                     _parameters.iterationByiteration.Append("new champion = " + _geneticPool[0].penalty.ToString());
                     _parameters.iterationByiteration.AppendLine(" after " + (iteration + 1).ToString() + " iterations or " + ((int)(DateTime.Now - start).TotalSeconds).ToString() + " secs");

@@ -58,11 +58,9 @@ namespace Generator
             overdaysPenalty_fractionalWeightSIXDAYS = Settings.Default.WEIGHT_OverdaysSixDays;
             overdaysPenalty_fractionalWeightWHOLEWEEK = Settings.Default.WEIGHT_OverdaysFullWeek;
 
-            string pen1 = Settings.Default.PENALTIES_KeyFlow;
-            keyflowPenalties = pen1.Split(',').Select(s => int.Parse(s)).ToArray();
+            keyflowPenalties = Settings.Default.PENALTIES_KeyFlow.Split(',').Select(s => int.Parse(s)).ToArray();
 
-            string pen2 = Settings.Default.PENALTIES_FullShift;
-            fullshiftPenalties = pen2.Split(',').Select(s => int.Parse(s)).ToArray();
+            fullshiftPenalties = Settings.Default.PENALTIES_FullShift.Split(',').Select(s => int.Parse(s)).ToArray();
 
             revisitPenalty = Settings.Default.PENALTIES_RevisitPenalty;
 
@@ -159,7 +157,7 @@ namespace Generator
         /// </summary>
         internal static byte preferredNumberOfWorkingDays(int contractHours) 
         {
-            double rv = ((double)contractHours / 15.0) + 1.8;
+            double rv = (contractHours / 15.0) + 1.8;
             rv = Math.Min(7, rv);
             return (byte)rv;
         }
@@ -223,7 +221,7 @@ namespace Generator
                 rVal += overdaysPenalty_fractionalWeightBASE;
                 if (i > 0)
                 {
-                    rVal += overdaysPenalty_fractionalWeightEXTRA * (double)i;
+                    rVal += overdaysPenalty_fractionalWeightEXTRA * i;
                 }
             }
             if (actualDays == 6) rVal *= overdaysPenalty_fractionalWeightSIXDAYS;
@@ -276,11 +274,11 @@ namespace Generator
                 // Inside that zone the tolerant exponent applies.
                 if (i > -(undertimeTolerance * 4))
                 {
-                    _powTable.Add(i, Math.Pow((double)Math.Abs(i), tolerantUndertimeExponent));
+                    _powTable.Add(i, Math.Pow(Math.Abs(i), tolerantUndertimeExponent));
                 }
                 else
                 {
-                    _powTable.Add(i, Math.Pow((double)Math.Abs(i), undertimeExponent));
+                    _powTable.Add(i, Math.Pow(Math.Abs(i), undertimeExponent));
                 }
             }
             for (int i = 0; i < 321; i++)
@@ -288,11 +286,11 @@ namespace Generator
                 // An excess of exactly overtimeTolerance*4 still uses the tolerant exponent.
                 if (i > overtimeTolerance * 4)
                 {
-                    _powTable.Add(i, Math.Pow((double)i, overtimeExponent));
+                    _powTable.Add(i, Math.Pow(i, overtimeExponent));
                 }
                 else
                 {
-                    _powTable.Add(i, Math.Pow((double)i, tolerantOvertimeExponent));
+                    _powTable.Add(i, Math.Pow(i, tolerantOvertimeExponent));
                 }
             }
 
@@ -300,7 +298,6 @@ namespace Generator
             _tblFullShiftsInARowPenalties = new Dictionary<byte, int>[8];
             tblNumberOfWorkingDaysPenalties = new Dictionary<byte, int>[8];
             _tblWeekendsPenalties = new Dictionary<byte, int>[8];
-            _tblFullShiftsInARowPenalties = new Dictionary<byte, int>[8];
 
             int tempWeekend;
             int tempNumber;
@@ -346,11 +343,11 @@ namespace Generator
                             // adjusting penalties by how much per week the person is supposed to work
                             double pod = ((double)j - 2) / 7;
                             if (pod < 0) pod = 0;
-                            tempWeekend = (int)((double)weekendPenaltyWeight * pod);
+                            tempWeekend = (int)(weekendPenaltyWeight * pod);
                         }
                     }
 
-                    tempNumber = (int)((double)overdaysPenaltyWeight * overDaysPenalty(howManyDays, (byte)j));
+                    tempNumber = (int)(overdaysPenaltyWeight * overDaysPenalty(howManyDays, (byte)j));
 
                     _tblWeekendsPenalties[j].Add(i, tempWeekend);
                     tblNumberOfWorkingDaysPenalties[j].Add(i, tempNumber);
@@ -375,8 +372,7 @@ namespace Generator
         /// </summary>
         public static int difPenaltyHours(int hours, int contract, int shiftLength)
         {
-            double temp = (penaltyHours(hours + shiftLength, contract) - penaltyHours(hours, contract));
-            return (int)temp;
+            return (int)(penaltyHours(hours + shiftLength, contract) - penaltyHours(hours, contract));
         }
 
         /// <summary>
@@ -387,9 +383,7 @@ namespace Generator
             if (!Parameters.PenalizeOverdays) return 0; 
             if (days.Length != 7) throw new ArgumentException("EnginePenalties.penaltyDays: days is supposed to be bool[7]! wrong array length");
             if (!dictionariesReady) PreparePenaltyCharts();
-            byte temp = Penalties.BoolArrToByte(days);
-
-            return (int)tblNumberOfWorkingDaysPenalties[howManySupposedTo][temp];
+            return tblNumberOfWorkingDaysPenalties[howManySupposedTo][Penalties.BoolArrToByte(days)];
         }
 
         /// <summary>
@@ -422,8 +416,7 @@ namespace Generator
             if (days.Length != 7) throw new ArgumentException("EnginePenalties.penaltyWeekend: days is supposed to be bool[7]! wrong array length");
             if (!dictionariesReady) PreparePenaltyCharts();
 
-            byte temp = Penalties.BoolArrToByte(days);
-            return tblWeekendsPenalties[howManyAvailable][temp];
+            return tblWeekendsPenalties[howManyAvailable][Penalties.BoolArrToByte(days)];
         }
 
         public static int difPenaltyWeekend(bool[] days, short howManyAvailable, byte whichDayWouldItBe)
@@ -509,7 +502,7 @@ namespace Generator
                                 "closes = "+ candidateIndex.ToString());
 
                             isOpenCloseFound = true;
-                            if (pIsReportRequested == true)
+                            if (pIsReportRequested)
                             {
                                 pReport.Days[weekday].AddOpener(candidateIndex);
                                 pReport.Days[yesterday].AddCloser(candidateIndex);

@@ -59,11 +59,10 @@ namespace Generator
                 // Otherwise only positive overtime is listed, largest first, for example 42.5
                 // worked against 40 contracted gives 2.5.
                 if (Overtimes.Count == 0) return null;
-                var results = (from _entry in Overtimes select new {Entry = _entry, Overtime = (_entry.Value.Key - _entry.Value.Value)})
+                return (from _entry in Overtimes select new {Entry = _entry, Overtime = (_entry.Value.Key - _entry.Value.Value)})
                     .Where(_element => (_element.Overtime > 0))
                     .OrderByDescending(_element => (_element.Overtime))
                     .Select(_element => (_element.Entry));
-                return results.AsEnumerable();
             }
         }
 

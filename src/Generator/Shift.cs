@@ -62,9 +62,7 @@ namespace Generator
         #endregion
         public Shift DeepCopy()
         {
-            Shift r;
-
-            r = new Shift();
+            Shift r = new Shift();
             // Both arrays must be set before copying; the debugger is broken into here when either
             // is null.
             if (this.candidates == null) Debugger.Break();

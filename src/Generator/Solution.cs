@@ -104,7 +104,7 @@ namespace Generator
                             Flawed = true;
                             if (pIsReportRequested)
                             {
-                                pReport.AllFlaws.AddStoreAssistant(c.ID, c.hours / (float)4);
+                                pReport.AllFlaws.AddStoreAssistant(c.ID, c.hours / 4f);
                             }
                         }
                     }
@@ -119,7 +119,7 @@ namespace Generator
                         if (c.hours > Penalties.Parameters.StoreRunnersMaximumHours * 4)
                         {
                             Flawed = true;
-                            if (pIsReportRequested) pReport.AllFlaws.AddStoreRunner(c.ID, c.hours / (float)4);
+                            if (pIsReportRequested) pReport.AllFlaws.AddStoreRunner(c.ID, c.hours / 4f);
                         }
                     }
                 }
@@ -130,7 +130,7 @@ namespace Generator
             // =========== Key flow optimization ============
             if (Penalties.Parameters.KeyFlowOptimizationOn)
             {
-                KeyFlow pCycle = new KeyFlow();
+                KeyFlow pCycle;
                 keyflowValue = (byte)Penalties.ComputeKeyFlow
                     (openers, closers, Candidates, parameters.ConsiderPreviousWeek, pIsReportRequested, out pCycle);
                 if (pIsReportRequested)
