@@ -295,7 +295,7 @@ namespace GarvoZo {
                 if (GetParentMode == SheetType.Template) { return false; }
                 if (!IsEditable) { return false; }
                 EmployeeInRota me = GetMyEmployee;
-                return me == null ? false : me.RequestStatuses.Key[_column - 1];
+                return me != null && me.RequestStatuses.Key[_column - 1];
             }
         }
 
@@ -316,53 +316,53 @@ namespace GarvoZo {
         CachedStyle ComputeStyle() {
             CachedStyle computedStyle = new CachedStyle();
             List<Style> stylesToApply = new List<Style>();
-            int styleIndex = 0;
+            int styleIndex = Theme.Blank;
             // Employee, total-hours and job-position cells skip the day-status, date and
             // back-colour handling below.
             bool baseStyleDefined = false;
             switch (MyCellType) {
                 case CellType.Blank:
-                    styleIndex = HasAnyNotes ? 7 : 0;
+                    styleIndex = HasAnyNotes ? Theme.AnyNotes : Theme.Blank;
                     break;
                 case CellType.Dead:
-                    styleIndex = 6;
+                    styleIndex = Theme.NotEmployed;
                     break;
                 case CellType.Employee:
                     baseStyleDefined = true;
-                    styleIndex = 2;
+                    styleIndex = Theme.Employee;
                     break;
                 case CellType.TotalHours:
                     baseStyleDefined = true;
-                    styleIndex = 1;
+                    styleIndex = Theme.TotalHours;
                     break;
                 case CellType.Holiday:
-                    styleIndex = 4;
+                    styleIndex = Theme.Holidays;
                     break;
                 case CellType.Shift:
-                    styleIndex = HasAnyNotes ? 7 : 3;
+                    styleIndex = HasAnyNotes ? Theme.AnyNotes : Theme.Shift;
                     break;
                 case CellType.JobPosition:
                     baseStyleDefined = true;
-                    styleIndex = 3;
+                    styleIndex = Theme.Shift;
                     break;
             }
             stylesToApply.Add(Program.CurrentTheme.GetColour(styleIndex));
-            // A non-editable cell keeps its base slot, so the slot used for notes is layered on
-            // top instead.
+            // A non-editable cell keeps its base style, so the notes style is layered on top
+            // instead.
             if ((!IsEditable) && HasAnyNotes) {
-                stylesToApply.Add(Program.CurrentTheme.GetColour(7));
+                stylesToApply.Add(Program.CurrentTheme.GetColour(Theme.AnyNotes));
             }
             if (!baseStyleDefined) {
                 if (GetParentMode == SheetType.Rota) {
                     SpecialDayStatus status = GetMyStatus;
                     if (status.IsShut()) {
-                        // On a shut day every earlier layer is discarded. Only slot 11 remains,
-                        // plus slot 10 if the day is also an inventory day.
+                        // On a shut day every earlier layer is discarded. Only the Shut style
+                        // remains, plus Inventory if the day is also an inventory day.
                         stylesToApply.Clear();
-                        stylesToApply.Add(Program.CurrentTheme.GetColour(11));
+                        stylesToApply.Add(Program.CurrentTheme.GetColour(Theme.Shut));
                     }
                     if (status.IsInventory()) {
-                        stylesToApply.Add(Program.CurrentTheme.GetColour(10));
+                        stylesToApply.Add(Program.CurrentTheme.GetColour(Theme.Inventory));
                     }
                 }
                 // For an editable cell with more than one layer, the back colour of the first
@@ -377,10 +377,10 @@ namespace GarvoZo {
                     // These two checks exclude each other, so a cell is shaded either as past or
                     // as today, never both. The comparison uses the local date.
                     if (GetMyDate < DateTime.Now.Date) {
-                        stylesToApply.AddAsManyAsCount(Program.CurrentTheme.GetColour(8));
+                        stylesToApply.AddAsManyAsCount(Program.CurrentTheme.GetColour(Theme.Past));
                     }
                     if (GetMyDate == DateTime.Now.Date) {
-                        stylesToApply.AddAsManyAsCount(Program.CurrentTheme.GetColour(9));
+                        stylesToApply.AddAsManyAsCount(Program.CurrentTheme.GetColour(Theme.Today));
                     }
                 }
             }
@@ -388,30 +388,29 @@ namespace GarvoZo {
                 WorkingHoursSpan workingHours = GetParentWorkingHours;
                 Mismatch shiftMismatch = Shift.WhatMismatch(Shifts.ToArray(), workingHours);
                 if (shiftMismatch != Mismatch.None) {
-                    stylesToApply.AddAsManyAsCount(Program.CurrentTheme.GetColour(15));
+                    stylesToApply.AddAsManyAsCount(Program.CurrentTheme.GetColour(Theme.WorkingHrsMismatch));
                 }
                 if (Shifts.MarkedAsOdd) {
-                    stylesToApply.AddAsManyAsCount(Program.CurrentTheme.GetColour(14));
+                    stylesToApply.AddAsManyAsCount(Program.CurrentTheme.GetColour(Theme.TemplateMismatch));
                 }
             }
             if (HasAnyRequests) {
                 WorkingHoursSpan workingHours = GetParentWorkingHours;
                 Request[] requestArray = GetMyRequests;
-                // A request that collides with the shifts gets slot 13; any other request gets
-                // slot 5.
+                // A request that collides with the shifts gets the RequestViolation style; any
+                // other request gets the Request style.
                 if (requestArray.CollideWith(Shifts.ToArray(), true))
-                    stylesToApply.AddAsManyAsCount(Program.CurrentTheme.GetColour(13));
+                    stylesToApply.AddAsManyAsCount(Program.CurrentTheme.GetColour(Theme.RequestViolation));
                 else
-                    stylesToApply.Add(Program.CurrentTheme.GetColour(5));                
+                    stylesToApply.Add(Program.CurrentTheme.GetColour(Theme.Request));
             }
             Style usableStyle = Theme.MixColours(stylesToApply.ToArray());
             bool bold = false;
             // The mixed style is bold if any layer is explicitly bold. A null bold counts as not
             // bold.
             foreach (Style style in stylesToApply) {
-                if (style.bold != null)
-                    if (style.bold == true)
-                        bold = true;
+                if (style.bold == true)
+                    bold = true;
             }
             usableStyle.bold = bold;
             // If the mix leaves a back colour or fore colour unset, .Value throws

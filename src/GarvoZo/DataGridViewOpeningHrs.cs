@@ -24,7 +24,7 @@ namespace GarvoZo
             };
             this.Columns.Add(addCol);
 
-            for (int i = 1; i < 8; i++)
+            for (int i = 1; i < Sheet.cols; i++)
             {
                 DataGridViewButtonColumn col1 = new DataGridViewButtonColumn()
                 {

@@ -7,7 +7,7 @@ namespace GarvoZo
 {
     /// <summary>
     /// Class for organizing the search for timing discrepancies between a <see cref="Template"/>-shift and
-    /// the <see cref="Rota_List"/>-shift.
+    /// the <see cref="Rota"/>-shift.
     /// </summary>
     public static class DiscrepancyHunter
     {
@@ -23,11 +23,10 @@ namespace GarvoZo
             Dictionary<int, List<Shift>> _dict = new Dictionary<int, List<Shift>>();
 
             // split by key
-            int _longKey;
             foreach (Shift _shift in pShifts)
             {
                 // key...
-                _longKey = _shift.GetLongHashCode;
+                int _longKey = _shift.GetLongHashCode;
 
                 // check, if exists in dict        
                 if (_dict.Keys.Contains(_longKey))
@@ -156,21 +155,18 @@ namespace GarvoZo
             // Uses the opposite comparison, so the two lists never both point to the same list.
             List<Shift> _smallerList = pFirstList.Count < pSecondList.Count ? pFirstList : pSecondList;
 
-            int _mappedIndex;
-            Shift _matchingShift;
-            bool _overlap;
             foreach (Shift _mainShift in _biggerList)
             {
                 // get index and the proper assigned index
                 _index++;
                 // The pairing array must hold at least one entry per shift of the bigger list; a
                 // negative value means unpaired.
-                _mappedIndex = pSuggestedPairing[_index];
+                int _mappedIndex = pSuggestedPairing[_index];
                 // null, if no partner is assigned
-                _matchingShift = _mappedIndex < 0 ? null : _smallerList[pSuggestedPairing[_index]];
+                Shift _matchingShift = _mappedIndex < 0 ? null : _smallerList[_mappedIndex];
 
-                // check for overlap in regards to employees            
-                _overlap = IsMatch(_mainShift, _matchingShift);
+                // check for overlap in regards to employees
+                bool _overlap = IsMatch(_mainShift, _matchingShift);
 
                 // no overlap, so count it as odd
                 if (!_overlap) _odd++;
@@ -233,13 +229,12 @@ namespace GarvoZo
                 // so this empty array is never used for marking.
                 int[] _mostMatchingIndex = new int[] { };
 
-                int _odd;
                 // Only strictly fewer mismatches replace the best, so among ties the first
                 // permutation listed wins.
                 foreach (int[] _permutation in Permutator.PermutationsChart)
                 {
                     // testing for discrepancies...
-                    _odd = TestForDiscrepancies(pRotaShifts, pTemplateShifts, _permutation, false);
+                    int _odd = TestForDiscrepancies(pRotaShifts, pTemplateShifts, _permutation, false);
                     // found set with fewest odd values
                     if (_odd < _mostDifferent)
                     {

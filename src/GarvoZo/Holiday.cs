@@ -53,17 +53,17 @@ namespace GarvoZo
                 case HolidayType.paternal : 
                 case HolidayType.sick     : return HolidayTypes.ToStringForDataGridView(type);
                 // Special holidays show their comment, cut to the configured length limit.
-                case HolidayType.special  : return comments.Length > Settings.Default.HOLIDAY_SpeciaHolidayl_LengthLimit ? comments.Substring(0, (int)Settings.Default.HOLIDAY_SpeciaHolidayl_LengthLimit) : comments;
+                case HolidayType.special  : return comments.Length > Settings.Default.HOLIDAY_SpeciaHolidayl_LengthLimit ? comments.Substring(0, Settings.Default.HOLIDAY_SpeciaHolidayl_LengthLimit) : comments;
             }
             return string.Empty;
         }
 
         public static Holiday[] ToHolidays(DataRow[] rows)
         {
-            List<Holiday> we = new List<Holiday>();
-            foreach (DataRow row in rows) we.Add(new Holiday(row));
-            we.Sort();
-            return we.ToArray();
+            List<Holiday> result = new List<Holiday>();
+            foreach (DataRow row in rows) result.Add(new Holiday(row));
+            result.Sort();
+            return result.ToArray();
         }
         public static void DescribeHolidays(Holiday[] holidays)
         {
@@ -79,7 +79,7 @@ namespace GarvoZo
             result.SubItems.Add(startDate.ToShortDateString() + " - " + endDate.ToShortDateString());
             // Counts days inclusively: a holiday from Monday to Wednesday shows 3.
             result.SubItems.Add(((endDate - startDate).Days + 1).ToString());
-            result.SubItems.Add((type).ToShortString());
+            result.SubItems.Add(type.ToShortString());
 
             List<string> states = new List<string>();
             // The end day is included, so a holiday ending today counts as finished from tomorrow.

@@ -186,12 +186,12 @@ namespace GarvoZo
             // Every cell starts free (-1) so the free-lane search can find it.
             for (int i = 0; i < count; ++i)
             {
-                int[] dummy = new int[_biggerSetSize];
+                int[] row = new int[_biggerSetSize];
                 for (int j = 0; j < _biggerSetSize; ++j)
                 {
-                    dummy[j] = -1;
+                    row[j] = -1;
                 }
-                PermutationsChart.Add(dummy);
+                PermutationsChart.Add(row);
             }
         }
     }

@@ -23,7 +23,6 @@ namespace GarvoZo
             }
             set
             {
-                foo = value;
             }
         }
 
@@ -81,8 +80,6 @@ namespace GarvoZo
                     return Resources.RequestStatus_Active;
             }
         }
-
-        private object foo;
 
         public long ID
         {

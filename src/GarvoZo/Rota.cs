@@ -329,11 +329,11 @@ namespace GarvoZo
         /// <param name="pEmpID"></param>
         public void RefreshEmployeeRow(long pEmpID)
         {
-            var foo = Employees.GetEmployee(pEmpID);
+            var employee = Employees.GetEmployee(pEmpID);
             // Unknown employee IDs are ignored.
-            if (foo == null) { return; }
+            if (employee == null) { return; }
 
-            foo.RecalculateContractsHolidaysAndPosition(true, true, true, Monday);
+            employee.RecalculateContractsHolidaysAndPosition(true, true, true, Monday);
 
             foreach (var _cell in this[pEmpID])
             { _cell.Update(); }
@@ -400,19 +400,19 @@ namespace GarvoZo
         {
             foreach (long pEmp in SQLiteAccess.GetEmployeeIDs(whose))
             {
-                var foo = Employees.GetEmployee(pEmp);
+                var employee = Employees.GetEmployee(pEmp);
                 for (int i = 0; i < 7; i++)
                 {
                     // If 1 is in the tables, days the employee is on holiday are skipped. Without
                     // 2, nothing is yielded.
-                    if (tables_to_be_checked_against.Contains(1) && foo.HolidayStatuses.Key[i]) continue;
+                    if (tables_to_be_checked_against.Contains(1) && employee.HolidayStatuses.Key[i]) continue;
 
-                    var asp = GetShiftsForEmployeeOn(pEmp, (Weekday)i);
+                    var shiftsThatDay = GetShiftsForEmployeeOn(pEmp, (Weekday)i);
                     if (!tables_to_be_checked_against.Contains(2)) continue;
 
-                    foreach (Shift _Candidate in asp)
+                    foreach (Shift shift in shiftsThatDay)
                     {
-                        yield return _Candidate;
+                        yield return shift;
                     }
                 }
             }
@@ -643,7 +643,7 @@ namespace GarvoZo
         internal virtual void RemoveShiftsEntireRow(RowTag pRowTag, bool pRefreshAndClick)
         {
             // Columns 1 to 7 are the days. Column 0 is left untouched.
-            for (int i = 1; i < 8; i++)
+            for (int i = 1; i < cols; i++)
             {
                 Cell cell = this[pRowTag][i];
                 this.removeShifts(cell);
@@ -670,8 +670,8 @@ namespace GarvoZo
             DayStatuses = new SpecialDayStatus[7];
             AssignTemplate(pTemplate);
 
-            BottomBar = new Cell[8];
-            for (int i = 0; i < 8; i++)
+            BottomBar = new Cell[cols];
+            for (int i = 0; i < cols; i++)
             {
                 // RowTag(-1) marks the totals row, which belongs to no employee.
                 BottomBar[i] = new Cell(this, i, new RowTag(-1))

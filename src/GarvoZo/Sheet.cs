@@ -144,7 +144,6 @@ namespace GarvoZo
 
         public List<Shift> GetShiftsForRowTaggedWith(RowTag tag)
         {
-            var result = new List<Shift>();
             var row = this[tag];
             return GetAllShiftsForRow(row);
         }
@@ -290,7 +289,6 @@ namespace GarvoZo
                 foreach (Cell[] row in GetAllRows)
                 {
                     rowTags.Add(row[0].Tag);
-                    var bPlaySounds = Program.PlaySounds;
                     (this as Rota).RemoveShifts(day, row[0].Tag, false);
                 }
                 (this as Rota).ColumnDataChanged(day);

@@ -26,7 +26,7 @@ namespace GarvoZo
             }
         }
         
-        public int Count           // property
+        public int Count
         {
             get
             {
@@ -72,8 +72,7 @@ namespace GarvoZo
         {
             if (Count < 2) return;
             if (first.CompareTo(second) <= 0) return;
-            Shift shift = new Shift();
-            shift = (Shift)second.Clone();
+            Shift shift = (Shift)second.Clone();
             _second = (Shift)first.Clone();
             _first = shift;
         }

@@ -1,6 +1,5 @@
 using System;
-using System.Windows.Forms;
-
+using System.Collections.Generic;
 using System.Linq;
 
 namespace GarvoZo
@@ -8,7 +7,7 @@ namespace GarvoZo
     [Serializable]
     public class Template : Sheet, ICloneable, IDeepCopyable<Template>
     {
-        #region Data memebers
+        #region Data members
 
         string _Name = "";
         [field: NonSerialized]
@@ -18,10 +17,7 @@ namespace GarvoZo
         #endregion
         #region Properties
 
-        /// <summary>
-        /// Hides the base Name, so code holding the sheet as a Sheet does not see this value.
-        /// </summary>
-        new public string Name
+        public string Name
         {
             get { return _Name; }
             set { _Name = value; }
@@ -35,7 +31,7 @@ namespace GarvoZo
             WorkingHours = pWorkingHours;
         }
 
-        public delegate bool OnWorkingHoursMismatchEventHandler(System.Collections.Generic.Dictionary<Shift, Mismatch> mismatchedShifts);
+        public delegate bool OnWorkingHoursMismatchEventHandler(Dictionary<Shift, Mismatch> mismatchedShifts);
         [field: NonSerialized]
         public event OnWorkingHoursMismatchEventHandler OnWorkingHoursMismatch;
         public delegate void OnWorkingHoursUpdatedEventHandler(WorkingHoursSpan[] pNewHours, Weekday[] pDays);
@@ -61,12 +57,11 @@ namespace GarvoZo
         /// </summary>
         public void RemoveRow(System.Guid guid)
         {
-            Cell[] row;
             // Rows are only removed while the sheet is in Template mode. Otherwise the call does
             // nothing.
             if (Mode == SheetType.Template)
             {
-                row = this[guid];
+                Cell[] row = this[guid];
                 Cells.Remove(row);
                 Modified = true;
             }
@@ -94,8 +89,7 @@ namespace GarvoZo
         /// </summary>
         internal void SetWorkingHours(WorkingHoursSpan hrs, params Weekday[] days)
         {
-            System.Collections.Generic.List<System.Collections.Generic.Dictionary<Shift, Mismatch>> mismatchList;
-            mismatchList = new System.Collections.Generic.List<System.Collections.Generic.Dictionary<Shift, Mismatch>>();
+            List<Dictionary<Shift, Mismatch>> mismatchList = new List<Dictionary<Shift, Mismatch>>();
 
             foreach (Weekday day in days)
             {
@@ -107,7 +101,7 @@ namespace GarvoZo
             if (mismatchList.Count > 0)
             {
                 // Flatten list so as to include all mismatched shifts
-                var finalList = new System.Collections.Generic.Dictionary<Shift, Mismatch>();
+                var finalList = new Dictionary<Shift, Mismatch>();
                 // Merges the per-day results into one dictionary for the handler. Dictionary.Add
                 // throws if the same shift is reported under two days.
                 foreach (var lst in mismatchList)
@@ -188,7 +182,7 @@ namespace GarvoZo
         {
             // Only the seven weekday columns 1 to 7 are cleared. Column 0, which carries the role,
             // stays.
-            for (int i = 1; i < 8; i++)
+            for (int i = 1; i < cols; i++)
             {
                 Cell cell = this[pRowTag][i];
                 removeShifts(cell);
@@ -211,13 +205,13 @@ namespace GarvoZo
         {
             int count = 0;
             foreach (Weekday day in pDays)
-                count += GetAllShiftsForColumn((int)day + 1).Count();
+                count += GetAllShiftsForColumn(day.ToInt1()).Count;
             return count;
         }
         #endregion
 
         #region ICloneable, IDeepCopyable implementation
-        public new object Clone()
+        public object Clone()
         {
             return Cloner.Copy(this);
         }
@@ -227,7 +221,7 @@ namespace GarvoZo
         /// not carry references back to it. They are restored at the end, and the copy is then
         /// pointed at itself.
         /// </summary>
-        public new Template DeepCopy()
+        public Template DeepCopy()
         {
             Template t = new Template(Cloner.Copy(WorkingHours), Name);
 
@@ -262,7 +256,7 @@ namespace GarvoZo
         /// <summary>
         /// Gets each and every cell in this template
         /// </summary>
-        internal System.Collections.Generic.IEnumerable<Cell> GetAllCells
+        internal IEnumerable<Cell> GetAllCells
         {
             get
             {

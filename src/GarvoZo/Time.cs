@@ -14,9 +14,8 @@ namespace GarvoZo
         {
             get
             {
-                // Slot 0 is not set and keeps the default value 0, which ToWeekday returns for
-                // Monday.
                 Weekday[] w = new Weekday[7];
+                w[0] = Weekday.Monday;
                 w[1] = Weekday.Tuesday;
                 w[2] = Weekday.Wednesday;
                 w[3] = Weekday.Thursday;

@@ -77,8 +77,7 @@ namespace GarvoZo
         /// </summary>
         private void AddRemoveShiftForStats(Shift s, Boolean add)
         {
-            ShiftStub sMerged = new ShiftStub();
-            sMerged = s.ToShiftStub();
+            ShiftStub sMerged = s.ToShiftStub();
 
             Boolean SameShiftAlreadyExists = TopShifts.Contains(sMerged);
 

@@ -11,13 +11,13 @@ namespace GarvoZo
         /// </summary>
         public static Weekday[] Remaining(this Weekday[] pDays)
         {
-            List<Weekday> dummy = new List<Weekday>();
-            dummy.AddRange(Time.AllWeekdays);
+            List<Weekday> remaining = new List<Weekday>();
+            remaining.AddRange(Time.AllWeekdays);
             foreach (Weekday wd in pDays)
             {
-                dummy.Remove(wd);
+                remaining.Remove(wd);
             }
-            return dummy.ToArray();
+            return remaining.ToArray();
         }
 
         /// <summary>

@@ -4,7 +4,7 @@ namespace GarvoZo
 {
     [Serializable]
 
-    [System.Diagnostics.DebuggerDisplay("{open} - {close}")]
+    [System.Diagnostics.DebuggerDisplay("{Open} - {Close}")]
     public struct WorkingHoursSpan : ICloneable
     {
         public TimeByQuarters Open;
