@@ -20,8 +20,7 @@ namespace GarvoZo
             bool updateStyle = pCell.Style.Font == null || pStyle.Bold != pCell.Style.Font.Bold;
             if (updateStyle)
             {
-                FontStyle fs = FontStyle.Regular;
-                fs = pStyle.Bold ? FontStyle.Bold : FontStyle.Regular;
+                FontStyle fs = pStyle.Bold ? FontStyle.Bold : FontStyle.Regular;
                 // The new font keeps the grid's family and size, changing only the style.
                 pCell.Style.Font = new Font(pCell.DataGridView.Font, fs);
             }

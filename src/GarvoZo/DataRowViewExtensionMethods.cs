@@ -56,7 +56,7 @@ namespace GarvoZo
             // Tag with meta data
             lvi.Tag = new ListViewItemTag { employeeID = (long)holidays[1], month = start.Month, timeStatus = Convert.ToSByte(timeStatus), id = (long)holidays[0] };
             // Grey out pending requests
-            lvi.ForeColor = ( ( ( bool )holidays[ 5 ] ) && ( coloured != false ) ) ? SystemColors.InactiveCaptionText : SystemColors.ControlText;
+            lvi.ForeColor = ( ( bool )holidays[ 5 ] && coloured ) ? SystemColors.InactiveCaptionText : SystemColors.ControlText;
             return lvi;
         }
     }

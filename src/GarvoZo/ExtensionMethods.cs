@@ -57,23 +57,21 @@ namespace GarvoZo
             // method return default(T) instead of throwing.
             try
             {
-                T p = (T)Enum.ToObject(typeof(T), i);
-                return p;
+                return (T)Enum.ToObject(typeof(T), i);
             }
             catch
             {
-                T p = default(T);
-                return p;
+                return default(T);
             }
         }
         public static bool IsShut(this SpecialDayStatus status)
         {
             // True when the Shut flag bit is set, whatever other flags are combined with it.
-            return !((status & SpecialDayStatus.Shut) == 0);
+            return (status & SpecialDayStatus.Shut) != 0;
         }
         public static bool IsInventory(this SpecialDayStatus status)
         {
-            return !((status & SpecialDayStatus.Inventory) == 0);
+            return (status & SpecialDayStatus.Inventory) != 0;
         }
         /// <summary>
         /// The instance p is ignored; only the integer argument decides the result.
@@ -92,7 +90,7 @@ namespace GarvoZo
         {
             // Bit 0b10 marks an off-prod position; clearing it by subtracting 2 gives the plain
             // position, e.g. 0b1010 becomes 0b1000.
-            if ((byte)((byte)p & 0b10) == 0)
+            if (((byte)p & 0b10) == 0)
             {
                 return p;
             }
@@ -103,7 +101,7 @@ namespace GarvoZo
         /// </summary>
         public static bool OffProd(this Position p)
         {
-            if ((byte)((byte)p & 0b10) > 0)
+            if (((byte)p & 0b10) > 0)
             {
                 return true;
             }
@@ -199,7 +197,7 @@ namespace GarvoZo
             {
                 return Properties.Resources.POSITION_StoreRunner;
             }
-            else if ((byte)((byte)p & 0b10) != 0)//checks off-prodded
+            else if (((byte)p & 0b10) != 0)//checks off-prodded
             {
                 //convert it to useful values
                 long leftover = ((byte)p - 2L);
@@ -267,7 +265,7 @@ namespace GarvoZo
             // Both start and end count as holiday days, so a holiday from the 3rd to the 5th lasts
             // 3 days.
             h.SubItems.Add(((end - start).Days + 1).ToString());//Subitem [1] -> total Duration of holiday
-            h.SubItems.Add((((long)holidays[4]).To<HolidayType>()).ToShortString());//Subitem [2] -> Formatted & colour coded status:
+            h.SubItems.Add(((long)holidays[4]).To<HolidayType>().ToShortString());//Subitem [2] -> Formatted & colour coded status:
             List<string> status = new List<string>();
             // -1 means already ended, 0 means under way now, 1 means not yet started; the value is
             // also kept in the tag's timeStatus.

@@ -26,8 +26,7 @@ namespace GarvoZo
             // default.
             try
             {
-                TX result = ( TX )Enum.ToObject( typeof( TX ), i );
-                return result;
+                return ( TX )Enum.ToObject( typeof( TX ), i );
             }
             catch
             {

@@ -59,8 +59,8 @@ namespace GarvoZo
             this.dPopulates = pPopulates;
             this.separatorAfter = separatorFollows;
         }
-        public PopupMenuEntry(ToolStripMenuItem parrentItem, PopupMenuEventHandlers.PopulatorDelegate populates,
-            bool qualifies, bool separatorFollows) : this(parrentItem, separatorFollows)
+        public PopupMenuEntry(ToolStripMenuItem parentItem, PopupMenuEventHandlers.PopulatorDelegate populates,
+            bool qualifies, bool separatorFollows) : this(parentItem, separatorFollows)
         {
             this.bQualifies = qualifies;
             this.dPopulates = populates;
@@ -78,8 +78,8 @@ namespace GarvoZo
             this.listPrepopulated = prepopulated;
             this.separatorAfter = separatorFollows;
         }
-        public PopupMenuEntry(ToolStripMenuItem parrentItem, List<ToolStripMenuItem> prepopulated, bool qualifies, 
-            bool separatorFollows) : this(parrentItem, separatorFollows)
+        public PopupMenuEntry(ToolStripMenuItem parentItem, List<ToolStripMenuItem> prepopulated, bool qualifies, 
+            bool separatorFollows) : this(parentItem, separatorFollows)
         {
             this.bQualifies = qualifies;
             this.listPrepopulated = prepopulated;
@@ -94,24 +94,24 @@ namespace GarvoZo
                 System.Diagnostics.Debugger.Break();
                 return;
             }
-            SheetView o = (SheetView)sender;
+            SheetView sheetView = (SheetView)sender;
             
             if (e.Button != MouseButtons.Right) return;
             int indexR = e.RowIndex; if (indexR == -1) return; 
             int indexC = e.ColumnIndex; if (indexC == -1) return;
-            Cell n = o.Underlying(indexC, indexR);
-            if (o.refill is Rota)
-                o.PopupLayout.Bind(o.refillRota, o, n, indexR);
-            else if (o.refill is Template)
-                o.PopupLayout.Bind(o.refill_template, o, n, indexR);
+            Cell cell = sheetView.Underlying(indexC, indexR);
+            if (sheetView.refill is Rota)
+                sheetView.PopupLayout.Bind(sheetView.refillRota, sheetView, cell, indexR);
+            else if (sheetView.refill is Template)
+                sheetView.PopupLayout.Bind(sheetView.refill_template, sheetView, cell, indexR);
             else
             {
                 System.Diagnostics.Debugger.Break();
                 return;
             }
-            ContextMenuStrip populatedList = PopupMenuLayout.Build(o.PopupLayout.GetLayout(n),n);
-            o[indexC,indexR].ContextMenuStrip = populatedList;
-            o.CurrentCell = o[indexC, indexR];
+            ContextMenuStrip populatedList = PopupMenuLayout.Build(sheetView.PopupLayout.GetLayout(cell), cell);
+            sheetView[indexC,indexR].ContextMenuStrip = populatedList;
+            sheetView.CurrentCell = sheetView[indexC, indexR];
         }
 	}
 }

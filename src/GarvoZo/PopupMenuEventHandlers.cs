@@ -145,7 +145,7 @@ namespace GarvoZo
             if (MessageBox.Show(Properties.Resources.MESSAGEBOX_QUESTION_DeleteTemplateRow_MESSAGE, Properties.Resources.MESSAGEBOX_QUESTION_DeleteTemplateRow_CAPTION, MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
                 sheetView.RemoveRow(Tag);
-                Sounds.Play(0);
+                Sounds.Play(SoundType.Click);
             }
         }
 
@@ -159,7 +159,7 @@ namespace GarvoZo
             Cell target = sheet[Tag][getColumn];
             target.Notes = string.Empty;
             target.Update();
-            Sounds.Play(0);
+            Sounds.Play(SoundType.Click);
         }
 
         private void popUp_ReassignShift(object sender, EventArgs e)
@@ -213,7 +213,7 @@ namespace GarvoZo
         {
             long employeeID = Tag.Int64Value;
             Program.frmMain.SelectEmployee(employeeID);
-            Sounds.Play(2);
+            Sounds.Play(SoundType.Done);
         }
 
         internal void popUp_ClearRow(object sender, EventArgs e)
@@ -270,7 +270,7 @@ namespace GarvoZo
             SQLiteAccess.DeleteHoliday(cell.GetStatusID[0]);
             sheetView.ResumeLayout();
             sheetView.CurrentCell = sheetView[getColumn, row];
-            Sounds.Play(0);
+            Sounds.Play(SoundType.Click);
         }
 
         internal void popUp_GetPhoneNumbers(object sender, EventArgs e)

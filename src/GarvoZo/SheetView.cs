@@ -42,13 +42,11 @@ namespace GarvoZo
             Cell src = Underlying(colSRC, rowSRC);
             Cell des = Underlying(colDES, rowDES);
             bool b_isdes_nonblank = des.MyCellType == CellType.Shift;
-            bool b_isdes_blank = des.MyCellType == CellType.Blank;
             ShiftTandem shifts_des = new ShiftTandem();
-            ShiftTandem shifts_src = new ShiftTandem();
             // The shifts are cloned here because RemoveShifts below clears them from the sheet.
             // Without the copies, nothing would be left to put back.
             if (b_isdes_nonblank) shifts_des = (ShiftTandem)des.Shifts.Clone();
-            shifts_src = (ShiftTandem)src.Shifts.Clone();
+            ShiftTandem shifts_src = (ShiftTandem)src.Shifts.Clone();
             // Notes are read before any removal, because removing the shifts may also change what
             // the cells report.
             string mynotes = src.HasAnyNotes ? src.Notes : String.Empty;
@@ -173,7 +171,7 @@ namespace GarvoZo
                 // If the mouse moves outside the rectangle, start the drag.
                 if (dragBoxFromMouseDown != Rectangle.Empty && !dragBoxFromMouseDown.Contains(e.X, e.Y))
                 {  
-                    DragDropEffects dropEffect = this.DoDragDrop(this[colSRC, rowSRC].Value, DragDropEffects.All);                   
+                    this.DoDragDrop(this[colSRC, rowSRC].Value, DragDropEffects.All);                   
                 }
             }
         } 
@@ -316,7 +314,7 @@ namespace GarvoZo
         /// is taken as literal text, not as a keyword.
         /// </summary>
         private string[] headerFormatKeywords { get { return new string[] { "day", "n", "cn", "date", "ppl", "hrs", "inf" }; } }
-        private bool headerFormatLiteral(string s) { return headerFormatKeywords.Contains(s) ? false : true; }
+        private bool headerFormatLiteral(string s) { return !headerFormatKeywords.Contains(s); }
 
         private string getEmp() { return Properties.Resources.DATAGRID_Header_Employee; }
         private string getDay(int col) { return Time.NameOfDay(col); }
@@ -332,11 +330,10 @@ namespace GarvoZo
         /// </summary>
         private string getDate(int col) {
             if (Mode != SheetType.Rota) return String.Empty;
-            DateTime date = refillRota.Monday;
-            date = date.AddDays(col);
+            DateTime date = refillRota.Monday.AddDays(col);
             return date.Day.ToString("d2")      // date
                    + "."                        // separator
-                   + (date = refillRota.Monday).AddDays(col).Month.ToString("d2"); // month
+                   + date.Month.ToString("d2"); // month
         }
         /// <summary>
         /// Here col is 1-based. Negative counts throw. For example, 2 and 3 give "2 to 3 people", 1
@@ -350,22 +347,22 @@ namespace GarvoZo
                 ? refillRota.GetWorkingHours[col - 1]
                 : refill_template.WorkingHours[col - 1];
             KeyValuePair<sbyte, sbyte> minmax_ppl = Shift.min_maxEmployees(shifts, working_hours);
-            sbyte b4 = minmax_ppl.Key;
-            sbyte b5 = minmax_ppl.Value;
-            if (b4 < 0 || b5 < 0)
+            sbyte min = minmax_ppl.Key;
+            sbyte max = minmax_ppl.Value;
+            if (min < 0 || max < 0)
             {
-                throw new ApplicationException("DataGridViewExtended.getPpl retrieved invalid values from Shifts.min_maxEmployees " + b4 + " / " + b5
+                throw new ApplicationException("DataGridViewExtended.getPpl retrieved invalid values from Shifts.min_maxEmployees " + min + " / " + max
                     + "  - both should have been greater than 0 but it isn't so");
             }
-            if ((b4 + b5) == 0) ppl = "noone";
+            if ((min + max) == 0) ppl = "noone";
             else
             {
                 // The plural is chosen from the larger count, so a range of 1 to 2 reads "people".
-                string is_pl = Math.Max(b4, b5) > 1 ? " people" : " person";
-                if (b4 == b5)
-                    ppl = b4 + is_pl;
+                string is_pl = Math.Max(min, max) > 1 ? " people" : " person";
+                if (min == max)
+                    ppl = min + is_pl;
                 else
-                    ppl = b4 + " to " + b5 + is_pl;               
+                    ppl = min + " to " + max + is_pl;               
             }
             return ppl;
         }
@@ -395,7 +392,7 @@ namespace GarvoZo
             // knows the bit that follows it, while the text still comes out in the written order.
             string[] my_header_format_array = headerFormat.Split(';');
             Array.Reverse(my_header_format_array);
-            string plumede_conteur = String.Empty;
+            string header = String.Empty;
             string last_bit = String.Empty;
             foreach (string modifier in my_header_format_array)
             {
@@ -416,10 +413,10 @@ namespace GarvoZo
                     }
                 }
 
-                plumede_conteur = next_bit + plumede_conteur;
+                header = next_bit + header;
                 last_bit = next_bit;
             } 
-            return plumede_conteur; }
+            return header; }
         private void refreshColumnHeader(int col)
         {
             // Column 0 always shows the fixed employee caption rather than the format.
@@ -529,7 +526,6 @@ namespace GarvoZo
         internal Sheet refill
         {
             get { switch(Mode) { case SheetType.Rota: return refillRota; default: return refill_template; } }
-            set { refill = value; }
         }
 
         public bool Bound
@@ -580,7 +576,7 @@ namespace GarvoZo
         private void pRefill_OnCellStyleChanged(Cell pCell)
         {
             // A change to a cell whose row is not shown is ignored.
-            DataGridViewRow row = GetRowByTag(pCell.Tag) as DataGridViewRow;
+            DataGridViewRow row = GetRowByTag(pCell.Tag);
             if (row != null)
             {
                 this[pCell.GetColumn, row.Index].ApplyStyle(pCell.CellStyle);
@@ -598,7 +594,7 @@ namespace GarvoZo
 
         private void pRefill_OnCellValueChanged(Cell pCell)
         {
-            DataGridViewRow row = GetRowByTag(pCell.Tag) as DataGridViewRow;
+            DataGridViewRow row = GetRowByTag(pCell.Tag);
             if (row != null)
             {   
                 this[pCell.GetColumn, row.Index].Value = pCell.Value;
@@ -784,7 +780,7 @@ namespace GarvoZo
                     // delete that which was there before
                     x.Update();
                     this[e.ColumnIndex, e.RowIndex].Value = x.Value;
-                    Sounds.Play(Sounds.Beep.Done); // Success tone
+                    Sounds.Play(SoundType.Done); // Success tone
 
                 }
                 else
@@ -808,11 +804,7 @@ namespace GarvoZo
         {
             if (!eventsActivated) return;
             _areWeEditing = false;
-            Cell x = Underlying(e.ColumnIndex, e.RowIndex);
-            if (_shallWeUpdate)
-            {
-                _shallWeUpdate = false;
-            }
+            _shallWeUpdate = false;
             this.Refresh();
         }
 
@@ -921,7 +913,7 @@ namespace GarvoZo
             {
                 shiftcell.Notes = Program.frmEditNotes.notes;
                 shiftcell.Update();
-                Sounds.Play(Sounds.Beep.Done); // Success tone
+                Sounds.Play(SoundType.Done); // Success tone
             }
             Program.frmEditNotes.Dispose();
         }
@@ -941,7 +933,7 @@ namespace GarvoZo
             if (value.GetType() != typeof(Position)) return;
             ((Template)refill).SetRoleValue(row, (Position)this[0, e.RowIndex].Value);
             SortTemplate();
-            Sounds.Play(Sounds.Beep.Done); // Success tone
+            Sounds.Play(SoundType.Done); // Success tone
 
             if (OnMustRecalculateDiscrepancies != null) 
                 OnMustRecalculateDiscrepancies(new RowTag[] { row[0].Tag }, Time.AllWeekdays);
@@ -960,7 +952,7 @@ namespace GarvoZo
             // In a rota, tag -1 always means the last row, which is the add-a-worker row.
             if (tag.Int64Value == -1) if (Mode == SheetType.Rota) return this.Rows[Rows.Count - 1];
             foreach (DataGridViewRow row in this.Rows)
-                if (row.Tag != null) if (row.Tag is RowTag)
+                if (row.Tag is RowTag)
                     {
                         RowTag rt = row.Tag as RowTag;
                         if (rt.Equals(tag)) return row;
@@ -1020,7 +1012,7 @@ namespace GarvoZo
                 newrow.Cells.Add(cbc);
                 start += 1;
             }
-            for (int i = start; i < 8; i++) { newrow.Cells.Add(new DataGridViewTextBoxCell()); newrow.Cells[i].Tag = tag; }
+            for (int i = start; i < Sheet.cols; i++) { newrow.Cells.Add(new DataGridViewTextBoxCell()); newrow.Cells[i].Tag = tag; }
 
             newrow.Tag = tag;
             return newrow;
@@ -1041,7 +1033,7 @@ namespace GarvoZo
             }
             Rows.Add(newrow);
             SortTemplate();
-            Sounds.Play(Sounds.Beep.Done); // Success tone
+            Sounds.Play(SoundType.Done); // Success tone
         }
 
         public DataGridViewRow AddRowAndReturnIt(RowTag tag)

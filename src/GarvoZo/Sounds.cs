@@ -14,13 +14,7 @@ namespace GarvoZo
     /// </summary>
     public static class Sounds
     {
-        public enum Beep { Done = (int)SoundType.Done }
-        public enum Sound { Click = (int)SoundType.Click }
-
         public static void Play() { Play(SoundType.Click); }
-        public static void Play(int pSound) { Play((SoundType)pSound); }
-        public static void Play(Beep pSound) { Play((SoundType)pSound); }
-        public static void Play(Sound pSound) { Play((SoundType)pSound); }
 
         public static void Play(SoundType pSound)
         {

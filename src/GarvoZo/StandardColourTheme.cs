@@ -10,7 +10,7 @@ namespace GarvoZo
         /// These colours are read from settings once, when the class first loads; changes made to
         /// the settings later are not picked up here.
         /// </summary>
-        private static Style[] defaultColours = new Style[ 16 ] {
+        private static Style[] defaultColours = new Style[ Theme.maxNumber + 1 ] {
             new Style( Settings.Default.COLOURBack_Blank, Settings.Default.COLOURForeground_Blank, false ),
             new Style( Settings.Default.COLOURBack_TotalHours, Settings.Default.COLOURForeground_TotalHours, true ),
             new Style( Settings.Default.COLOURBack_Employee, Settings.Default.COLOURForeground_Employee, true ),
@@ -33,7 +33,7 @@ namespace GarvoZo
         {
             // An out-of-range index falls back to the blank style instead of throwing.
             if( Theme.OutOfRange( which ) )
-                return defaultColours[ 0 ];
+                return defaultColours[ Theme.Blank ];
             return defaultColours[ which ];
         }
     }

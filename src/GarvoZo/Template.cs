@@ -128,7 +128,7 @@ namespace GarvoZo
 
             OnWorkingHoursUpdated(WorkingHours, days);
 
-            Sounds.Play(0);
+            Sounds.Play(SoundType.Click);
             Modified = true;
         }
 
@@ -157,7 +157,7 @@ namespace GarvoZo
                 cell.Update();
                 OnDataChanged(new[] { rowtag }, new[] { day });
 
-                Sounds.Play(0);
+                Sounds.Play(SoundType.Click);
             }
 
         }
@@ -174,7 +174,7 @@ namespace GarvoZo
             {
                 OnDataChanged(new[] { rowtag }, new[] { day });
 
-                Sounds.Play(0);
+                Sounds.Play(SoundType.Click);
             }
         }
 
@@ -194,7 +194,7 @@ namespace GarvoZo
             {
                 OnDataChanged(new[] { pRowTag }, Time.AllWeekdays);
 
-                Sounds.Play(0);
+                Sounds.Play(SoundType.Click);
             }
         }
 

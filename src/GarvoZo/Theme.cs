@@ -129,7 +129,7 @@ namespace GarvoZo {
         /// </summary>
         public static Style getColour(int which) {
             if(Theme.OutOfRange(which))
-                return defColours[0];
+                return defColours[Theme.Blank];
             else
                 return defColours[which];
         }

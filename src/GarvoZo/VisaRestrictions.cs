@@ -191,14 +191,14 @@ namespace GarvoZo
 		{
 			SQLiteAccess.SetOnVisa(false, SelectedOnVisa);
 			ReloadListboxes();
-			Sounds.Play(Sounds.Sound.Click);
+			Sounds.Play(SoundType.Click);
 		}
 
 		private void btnPutOn_Click(object sender, EventArgs e)
 		{
 			SQLiteAccess.SetOnVisa(true, SelectedOffVisa);
 			ReloadListboxes();
-			Sounds.Play(Sounds.Sound.Click);
+			Sounds.Play(SoundType.Click);
 		}
 	}
 }
