@@ -21,9 +21,6 @@ namespace GarvoZo
             {
                 return SQLiteAccess.GetEmployeeFullName(empID);
             }
-            set
-            {
-            }
         }
 
         public string From
