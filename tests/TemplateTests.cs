@@ -33,6 +33,17 @@ public class TemplateTests
         });
     }
 
+    static void AddRow(MainForm pMain, Position pRole)
+    {
+        Modal.Answer(_form =>
+        {
+            var add = (AddRowToTemplate)_form;
+            add.lbxRoles.SelectedItem = add.lbxRoles.Items.Cast<StaffRole>().Single(_role => _role.position == pRole);
+            add.btnOK.PerformClick();
+        });
+        Click(pMain.dgvOpeningHrs, 0);
+    }
+
     [Fact]
     public void ATemplateIsBuiltAndAWeekOnItTakesItsHours()
     {
@@ -48,13 +59,7 @@ public class TemplateTests
                 Template template = main._shownTemplate;
                 Assert.Equal(Template.DefaultName, template.Name);
 
-                Modal.Answer(_form =>
-                {
-                    var add = (AddRowToTemplate)_form;
-                    add.lbxRoles.SelectedItem = add.lbxRoles.Items.Cast<StaffRole>().Single(_role => _role.position == PositionExtensionMethods.StoreRunner);
-                    add.btnOK.PerformClick();
-                });
-                Click(main.dgvOpeningHrs, 0);
+                AddRow(main, PositionExtensionMethods.StoreRunner);
                 Assert.Equal(PositionExtensionMethods.StoreRunner, template.GetAllRows.Single()[0].RoleValue);
 
                 Type(main.svTemplate, 1, 0, "op-14");
@@ -86,6 +91,15 @@ public class TemplateTests
                 main.svTemplate[1, 0].ContextMenuStrip.Items.Cast<ToolStripItem>().Single(_item => _item.Text == "Remove row").PerformClick();
                 Assert.Empty(again.GetAllRows);
                 Assert.Equal(0, main.svTemplate.RowCount);
+
+                // A row for anyone counts its hours as on-prod; only a trainee's are off prod.
+                Label hours = (Label)main.Controls.Find("lblTemplateHours", true).Single();
+                AddRow(main, PositionExtensionMethods.Anyone);
+                Type(main.svTemplate, 5, 0, "10-14");
+                Assert.Equal("Total Hours: 4", hours.Text);
+                AddRow(main, Position.Trainee);
+                Type(main.svTemplate, 5, 1, "10-14");
+                Assert.Equal("Total Hours: 4, Off Prod Hours: 4", hours.Text);
             }
         }
     }

@@ -67,7 +67,8 @@ namespace GarvoZo
 
         /// <summary>
         /// Hours of the shift, counted as off-productivity when the employee's position (in a
-        /// rota) or the job position (in a template) is off-prod.
+        /// rota) or the job position (in a template) is off-prod; the Anyone group holds the
+        /// off-prod bit but is no off-prod position.
         /// </summary>
         public SumOfHours Length()
         {
@@ -75,7 +76,7 @@ namespace GarvoZo
             double hours = Math.Max(0, RealFinishTime.Time - RealStartTime.Time) / 4.0;
             Rota rota = Parent as Rota;
             EmployeeInRota employee = rota == null || rota.Employees == null ? null : GetEmployee;
-            bool offProd = employee != null ? employee.IsOffProductivity : JobPosition.OffProd();
+            bool offProd = employee != null ? employee.IsOffProductivity : JobPosition != PositionExtensionMethods.Anyone && JobPosition.OffProd();
             if (offProd) result.OffProductivity = hours;
             else result.OnProductivity = hours;
             return result;
